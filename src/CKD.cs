@@ -1,0 +1,85 @@
+using System;
+
+namespace NCD_Notify
+{
+    class CKD
+    {
+        /// <summary>
+        /// Only sex 1 and 2 set the constants. Any other value leaves D at 0, so the result is 0.
+        /// Example: sex 1, age 50, Cr 0.9 gives 141 * 1 * 0.993^50 = 141 * 0.704, about 99.2.
+        /// </summary>
+        public static double CKD_cal(int sex, int age, double Cr)
+        {
+            double A = Cr;
+            double B = 0;
+            double C = 0;
+            int D = 0;
+            double E, F,T_eGFR;
+
+            if (sex == 1)
+            {
+                C = 0.9;
+                D = 141;
+                if (Cr <= 0.9)
+                {
+                    B = -0.411;
+                }
+                else if (Cr > 0.9)
+                {
+                    B = -1.209;
+                }
+            }
+            else if (sex == 2)
+            {
+                C = 0.7;
+                D = 144;
+                if (Cr <= 0.7)
+                {
+                    B = -0.329;
+                }
+                else if (Cr > 0.7)
+                {
+                    B = -1.209;
+                }
+            }
+            E = D * Math.Pow(A / C, B);
+            F = Math.Pow(0.993, age);
+            T_eGFR = E * F;
+            return T_eGFR;
+        }
+
+        /// <summary>
+        /// The bands run 90+, 60-89, 30-59, 15-29, below 15. "n" is returned only for NaN, because
+        /// every comparison fails.
+        /// </summary>
+        public static string eGFR_State(double p_eGFR) {
+            string r_val = "";
+            if (p_eGFR >= 90)
+            {   //// green
+                 r_val = "g";
+            }
+            else if (p_eGFR >= 60 && p_eGFR < 90) // yellow
+            {
+                 r_val = "y";
+            }
+            else if (p_eGFR >= 30 && p_eGFR < 60) // Orange
+            {
+                 r_val = "o";
+            }
+            else if (p_eGFR >= 15 && p_eGFR < 30) // red
+            {
+                 r_val = "r";
+            }
+            else if (p_eGFR < 15) // black
+            { 
+                 r_val = "b";
+            }
+            else 
+            {
+                r_val = "n";
+            }
+            return r_val;
+        }
+
+    }
+}
