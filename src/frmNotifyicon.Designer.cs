@@ -2374,10 +2374,10 @@ namespace NCD_Notify
             {
                 notify_hn = strHn;
                 tabCVDRisk.SelectedIndex = 0;
-                showSumData();
                 this.Visible = true;
                 this.ShowInTaskbar = true;
                 this.WindowState = FormWindowState.Normal;
+                showSumData();
                 btnOK.Focus();
             }
             watch.Stop();

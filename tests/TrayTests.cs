@@ -35,5 +35,127 @@ namespace NCD_Notify.Tests
             Assert.That(Text(form, "lblBMI") + "/" + Text(form, "lblCARB"), Is.EqualTo("24.91/21.4"));
             form.Dispose();
         }
+
+        [Test]
+        public void ClipboardHnPopsUpOnceAndOnlyForClinicMembers()
+        {
+            var form = TrayForm();
+            Clipboard.SetText("0000002");
+            Answering(DialogResult.OK, () => Call(form, "timer1_Tick", form, EventArgs.Empty));
+            Assert.That(form.Visible, Is.True);
+            Assert.That(Text(form, "lblClinic"), Is.EqualTo("คลินิกความดันโลหิตสูง"));
+            Assert.That(Text(form, "lblState"), Is.EqualTo("< 10% ต่ำ"));
+
+            Get<Button>(form, "btnOK").PerformClick();
+            foreach (string hn in new[] { "0000002", "000002", "0000005" })
+            {
+                Clipboard.SetText(hn);
+                Call(form, "timer1_Tick", form, EventArgs.Empty);
+                Assert.That(form.Visible, Is.False, hn);
+            }
+            form.Dispose();
+        }
+
+        [Test]
+        public void IncompleteHistoryAsksToCheckAndGoesBackToTheTray()
+        {
+            var form = TrayForm();
+            var messages = OpenVisit(form, "6900000008");
+            Assert.That(messages, Is.EqualTo(new[] { "กรุณาตรวจสอบข้อมูลการซักประวัติข้อมูลผู้ป่วยให้ถูกต้อง ระบบพบว่าข้อมูลการซักประวัติไม่ครบถ้วนสมบูรณ์" }));
+            Assert.That(form.Visible, Is.False);
+            form.Dispose();
+        }
+
+        [Test]
+        public void LostConnectionStopsPollingAndAsks()
+        {
+            var form = TrayForm();
+            db_conn.conndb = new MySql.Data.MySqlClient.MySqlConnection(db_conn.conndb.ConnectionString.Replace("ncd_notify;", "wrong;"));
+            var seen = Answering(DialogResult.Yes, () => Call(form, "timer1_Tick", form, EventArgs.Empty));
+            Assert.That(seen[0], Does.StartWith("โปรแกรม NCD_Notification ไม่สามารถปิดการเชื่อมต่อระบบฐานข้อมูล"));
+            Assert.That(seen[1], Is.EqualTo("frmConnection"));
+            Assert.That(Get<Timer>(form, "timer1").Enabled, Is.False);
+            Assert.That(Program.connectionStatus, Is.EqualTo("los"));
+            form.Dispose();
+        }
+
+        [Test]
+        public void LoadRefusesASiteOutsideProvince22()
+        {
+            var form = new frmNotifyicon();
+            var messages = Answering(DialogResult.OK, () =>
+            {
+                // Mono's Show goes on with a form that Load has closed and throws; Windows' returns.
+                try { form.Show(); } catch (ObjectDisposedException) { }
+            });
+            Assert.That(messages, Is.EqualTo(new[] { "ขออภัย ท่านไม่ได้รับสิทธิ์การเข้าถึงข้อมูล CVD Risk  กรุณาติดต่อ Admin ครับ" }));
+            Assert.That(form.IsDisposed, Is.True);
+        }
+
+        [Test]
+        public void LoadWithAWrongPasswordOffersTheConnectionForm()
+        {
+            string saved = System.IO.File.ReadAllText(ConfigFile);
+            try
+            {
+                System.IO.File.WriteAllText(ConfigFile, saved.Replace("password=\"ncd_notify\"", "password=\"wrong\""));
+                var form = new frmNotifyicon();
+                var seen = Answering(DialogResult.Yes, () => Call(form, "frmNotifyicon_Load", form, EventArgs.Empty));
+                Assert.That(seen[0], Does.StartWith("โปรแกรม NCD_Notification ไม่สามารถปิดการเชื่อมต่อระบบฐานข้อมูล"));
+                Assert.That(seen[1], Is.EqualTo("frmConnection"));
+                Assert.That(Get<Timer>(form, "timer1").Enabled, Is.False);
+                form.Dispose();
+            }
+            finally
+            {
+                System.IO.File.WriteAllText(ConfigFile, saved);
+            }
+        }
+
+        [Test]
+        public void TrayButtonsAndActivation()
+        {
+            var form = TrayForm();
+            OpenVisit(form, "6900000003");
+            Program.limit_record = "";
+            Get<Button>(form, "btnOK").PerformClick();
+            Assert.That(form.Visible, Is.False);
+            Assert.That(Get<Timer>(form, "timer1").Enabled, Is.True);
+            Assert.That(Program.limit_record, Is.EqualTo("limit 1"));
+
+            Clipboard.SetText("0000001");
+            Call(form, "frmNotifyicon_Activated", form, EventArgs.Empty);
+            Assert.That(Get<Timer>(form, "timer1").Enabled, Is.False);
+            Assert.That(Clipboard.GetText(), Is.Empty);
+
+            form.Show();
+            Get<Button>(form, "btnExit").PerformClick();
+            Assert.That(Get<NotifyIcon>(form, "notifyIcon1").Icon, Is.Null);
+            Assert.That(form.IsDisposed, Is.True);
+        }
+
+        [Test]
+        public void ConfigItemTurnsTheSavedStartBackAndOpensTheConnectionForm()
+        {
+            string saved = System.IO.File.ReadAllText(ConfigFile);
+            try
+            {
+                System.IO.File.WriteAllText(ConfigFile, saved.Replace("start=\"1\"", "start=\"2\""));
+                var form = TrayForm();
+                form.Show();
+                Program.OpenDetailFormOnClose = true;
+                Get<ToolStripMenuItem>(form, "configToolStripMenuItem").PerformClick();
+                Assert.That(System.IO.File.ReadAllText(ConfigFile), Does.Contain("start=\"1\""));
+                Assert.That(form.Visible, Is.False);
+                var connection = Application.OpenForms["frmConnection"];
+                Assert.That(connection, Is.Not.Null);
+                connection.Close();
+                form.Dispose();
+            }
+            finally
+            {
+                System.IO.File.WriteAllText(ConfigFile, saved);
+            }
+        }
     }
 }
