@@ -2488,6 +2488,7 @@ namespace NCD_Notify
             try
             {
                 thai_sex = Convert.ToInt16(dtTemp.Rows[0]["sex"].ToString());
+                reSex = thai_sex;
                 age = Convert.ToInt16(dtTemp.Rows[0]["age"].ToString());
                 sbp = Convert.ToInt16(dtTemp.Rows[0]["bps"].ToString());
                 pSmoke = dtTemp.Rows[0]["smoking_type_id"].ToString();

@@ -123,7 +123,6 @@ namespace NCD_Notify.Tests
         {
             var tabs = Get<TabControl>(form, "tabCVDRisk");
             tabs.SelectedTab = Get<TabPage>(form, page);
-            Call(form, "tabCVDRisk_Selected", tabs, new TabControlEventArgs(tabs.SelectedTab, tabs.SelectedIndex, TabControlAction.Selected));
         }
     }
 }

@@ -82,6 +82,7 @@ namespace NCD_Notify.Tests
         [Test]
         public void LoadRefusesASiteOutsideProvince22()
         {
+            TrayForm().Dispose();
             var form = new frmNotifyicon();
             var messages = Answering(DialogResult.OK, () =>
             {
@@ -90,6 +91,8 @@ namespace NCD_Notify.Tests
             });
             Assert.That(messages, Is.EqualTo(new[] { "ขออภัย ท่านไม่ได้รับสิทธิ์การเข้าถึงข้อมูล CVD Risk  กรุณาติดต่อ Admin ครับ" }));
             Assert.That(form.IsDisposed, Is.True);
+            // Load goes on after Close and starts the closed form's timer: stop it for the next tests.
+            Get<Timer>(form, "timer1").Enabled = false;
         }
 
         [Test]
