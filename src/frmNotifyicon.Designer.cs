@@ -515,8 +515,7 @@ namespace NCD_Notify
             // 
             // lblClinic
             // 
-            this.lblClinic.AutoSize = false;
-            this.lblClinic.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblClinic.AutoSize = true;
             this.lblClinic.Location = new System.Drawing.Point(130, 12);
             this.lblClinic.Name = "lblClinic";
             this.lblClinic.Size = new System.Drawing.Size(280, 13);
@@ -534,8 +533,7 @@ namespace NCD_Notify
             // 
             // lblClinice_member_status
             // 
-            this.lblClinice_member_status.AutoSize = false;
-            this.lblClinice_member_status.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblClinice_member_status.AutoSize = true;
             this.lblClinice_member_status.Location = new System.Drawing.Point(130, 34);
             this.lblClinice_member_status.Name = "lblClinice_member_status";
             this.lblClinice_member_status.Size = new System.Drawing.Size(280, 13);
@@ -553,8 +551,7 @@ namespace NCD_Notify
             // 
             // lblAge
             // 
-            this.lblAge.AutoSize = false;
-            this.lblAge.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblAge.AutoSize = true;
             this.lblAge.Location = new System.Drawing.Point(130, 56);
             this.lblAge.Name = "lblAge";
             this.lblAge.Size = new System.Drawing.Size(280, 13);
@@ -572,8 +569,7 @@ namespace NCD_Notify
             // 
             // lblLastVstdate
             // 
-            this.lblLastVstdate.AutoSize = false;
-            this.lblLastVstdate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblLastVstdate.AutoSize = true;
             this.lblLastVstdate.Location = new System.Drawing.Point(560, 12);
             this.lblLastVstdate.Name = "lblLastVstdate";
             this.lblLastVstdate.Size = new System.Drawing.Size(290, 13);
@@ -591,8 +587,7 @@ namespace NCD_Notify
             // 
             // lblSmoking
             // 
-            this.lblSmoking.AutoSize = false;
-            this.lblSmoking.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblSmoking.AutoSize = true;
             this.lblSmoking.Location = new System.Drawing.Point(560, 34);
             this.lblSmoking.Name = "lblSmoking";
             this.lblSmoking.Size = new System.Drawing.Size(290, 13);
@@ -646,8 +641,7 @@ namespace NCD_Notify
             // 
             // lblLab_Order_date
             // 
-            this.lblLab_Order_date.AutoSize = false;
-            this.lblLab_Order_date.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblLab_Order_date.AutoSize = true;
             this.lblLab_Order_date.Location = new System.Drawing.Point(150, 24);
             this.lblLab_Order_date.Name = "lblLab_Order_date";
             this.lblLab_Order_date.Size = new System.Drawing.Size(200, 13);
@@ -665,8 +659,7 @@ namespace NCD_Notify
             // 
             // lblCholesterol
             // 
-            this.lblCholesterol.AutoSize = false;
-            this.lblCholesterol.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblCholesterol.AutoSize = true;
             this.lblCholesterol.Location = new System.Drawing.Point(150, 48);
             this.lblCholesterol.Name = "lblCholesterol";
             this.lblCholesterol.Size = new System.Drawing.Size(200, 13);
@@ -684,8 +677,7 @@ namespace NCD_Notify
             // 
             // lblLDL
             // 
-            this.lblLDL.AutoSize = false;
-            this.lblLDL.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblLDL.AutoSize = true;
             this.lblLDL.Location = new System.Drawing.Point(150, 72);
             this.lblLDL.Name = "lblLDL";
             this.lblLDL.Size = new System.Drawing.Size(200, 13);
@@ -703,8 +695,7 @@ namespace NCD_Notify
             // 
             // lblHDL
             // 
-            this.lblHDL.AutoSize = false;
-            this.lblHDL.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblHDL.AutoSize = true;
             this.lblHDL.Location = new System.Drawing.Point(150, 96);
             this.lblHDL.Name = "lblHDL";
             this.lblHDL.Size = new System.Drawing.Size(200, 13);
@@ -722,8 +713,7 @@ namespace NCD_Notify
             // 
             // lblBPS
             // 
-            this.lblBPS.AutoSize = false;
-            this.lblBPS.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblBPS.AutoSize = true;
             this.lblBPS.Location = new System.Drawing.Point(150, 120);
             this.lblBPS.Name = "lblBPS";
             this.lblBPS.Size = new System.Drawing.Size(200, 13);
@@ -741,8 +731,7 @@ namespace NCD_Notify
             // 
             // lblState
             // 
-            this.lblState.AutoSize = false;
-            this.lblState.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblState.AutoSize = true;
             this.lblState.Location = new System.Drawing.Point(150, 144);
             this.lblState.Name = "lblState";
             this.lblState.Size = new System.Drawing.Size(200, 13);
@@ -760,8 +749,7 @@ namespace NCD_Notify
             // 
             // lblRiskScore
             // 
-            this.lblRiskScore.AutoSize = false;
-            this.lblRiskScore.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblRiskScore.AutoSize = true;
             this.lblRiskScore.Location = new System.Drawing.Point(150, 168);
             this.lblRiskScore.Name = "lblRiskScore";
             this.lblRiskScore.Size = new System.Drawing.Size(200, 13);
@@ -824,8 +812,7 @@ namespace NCD_Notify
             // 
             // lblLab_Creatinine
             // 
-            this.lblLab_Creatinine.AutoSize = false;
-            this.lblLab_Creatinine.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblLab_Creatinine.AutoSize = true;
             this.lblLab_Creatinine.Location = new System.Drawing.Point(150, 24);
             this.lblLab_Creatinine.Name = "lblLab_Creatinine";
             this.lblLab_Creatinine.Size = new System.Drawing.Size(200, 13);
@@ -843,8 +830,7 @@ namespace NCD_Notify
             // 
             // lblCreatinine
             // 
-            this.lblCreatinine.AutoSize = false;
-            this.lblCreatinine.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblCreatinine.AutoSize = true;
             this.lblCreatinine.Location = new System.Drawing.Point(150, 48);
             this.lblCreatinine.Name = "lblCreatinine";
             this.lblCreatinine.Size = new System.Drawing.Size(200, 13);
@@ -862,8 +848,7 @@ namespace NCD_Notify
             // 
             // lblEgfr
             // 
-            this.lblEgfr.AutoSize = false;
-            this.lblEgfr.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblEgfr.AutoSize = true;
             this.lblEgfr.Location = new System.Drawing.Point(150, 72);
             this.lblEgfr.Name = "lblEgfr";
             this.lblEgfr.Size = new System.Drawing.Size(200, 13);
@@ -911,8 +896,7 @@ namespace NCD_Notify
             // 
             // lblHeight
             // 
-            this.lblHeight.AutoSize = false;
-            this.lblHeight.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblHeight.AutoSize = true;
             this.lblHeight.Location = new System.Drawing.Point(150, 24);
             this.lblHeight.Name = "lblHeight";
             this.lblHeight.Size = new System.Drawing.Size(200, 13);
@@ -930,8 +914,7 @@ namespace NCD_Notify
             // 
             // lblWeight
             // 
-            this.lblWeight.AutoSize = false;
-            this.lblWeight.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblWeight.AutoSize = true;
             this.lblWeight.Location = new System.Drawing.Point(150, 48);
             this.lblWeight.Name = "lblWeight";
             this.lblWeight.Size = new System.Drawing.Size(200, 13);
@@ -949,8 +932,7 @@ namespace NCD_Notify
             // 
             // lblBMI
             // 
-            this.lblBMI.AutoSize = false;
-            this.lblBMI.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblBMI.AutoSize = true;
             this.lblBMI.Location = new System.Drawing.Point(150, 72);
             this.lblBMI.Name = "lblBMI";
             this.lblBMI.Size = new System.Drawing.Size(200, 13);
@@ -968,8 +950,7 @@ namespace NCD_Notify
             // 
             // lblCARB
             // 
-            this.lblCARB.AutoSize = false;
-            this.lblCARB.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblCARB.AutoSize = true;
             this.lblCARB.Location = new System.Drawing.Point(150, 96);
             this.lblCARB.Name = "lblCARB";
             this.lblCARB.Size = new System.Drawing.Size(200, 13);
@@ -1031,8 +1012,7 @@ namespace NCD_Notify
             // 
             // lblEyeScreen
             // 
-            this.lblEyeScreen.AutoSize = false;
-            this.lblEyeScreen.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblEyeScreen.AutoSize = true;
             this.lblEyeScreen.Location = new System.Drawing.Point(150, 24);
             this.lblEyeScreen.Name = "lblEyeScreen";
             this.lblEyeScreen.Size = new System.Drawing.Size(200, 13);
@@ -1050,8 +1030,7 @@ namespace NCD_Notify
             // 
             // lblEyeleft
             // 
-            this.lblEyeleft.AutoSize = false;
-            this.lblEyeleft.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblEyeleft.AutoSize = true;
             this.lblEyeleft.Location = new System.Drawing.Point(150, 48);
             this.lblEyeleft.Name = "lblEyeleft";
             this.lblEyeleft.Size = new System.Drawing.Size(200, 13);
@@ -1069,8 +1048,7 @@ namespace NCD_Notify
             // 
             // lblEyeRight
             // 
-            this.lblEyeRight.AutoSize = false;
-            this.lblEyeRight.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblEyeRight.AutoSize = true;
             this.lblEyeRight.Location = new System.Drawing.Point(150, 72);
             this.lblEyeRight.Name = "lblEyeRight";
             this.lblEyeRight.Size = new System.Drawing.Size(200, 13);
@@ -1114,8 +1092,7 @@ namespace NCD_Notify
             // 
             // lblScreeFoot
             // 
-            this.lblScreeFoot.AutoSize = false;
-            this.lblScreeFoot.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblScreeFoot.AutoSize = true;
             this.lblScreeFoot.Location = new System.Drawing.Point(150, 24);
             this.lblScreeFoot.Name = "lblScreeFoot";
             this.lblScreeFoot.Size = new System.Drawing.Size(200, 13);
@@ -1133,8 +1110,7 @@ namespace NCD_Notify
             // 
             // lblFootleft
             // 
-            this.lblFootleft.AutoSize = false;
-            this.lblFootleft.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblFootleft.AutoSize = true;
             this.lblFootleft.Location = new System.Drawing.Point(150, 48);
             this.lblFootleft.Name = "lblFootleft";
             this.lblFootleft.Size = new System.Drawing.Size(200, 13);
@@ -1152,8 +1128,7 @@ namespace NCD_Notify
             // 
             // lblFootRight
             // 
-            this.lblFootRight.AutoSize = false;
-            this.lblFootRight.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
+            this.lblFootRight.AutoSize = true;
             this.lblFootRight.Location = new System.Drawing.Point(150, 72);
             this.lblFootRight.Name = "lblFootRight";
             this.lblFootRight.Size = new System.Drawing.Size(200, 13);

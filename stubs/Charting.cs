@@ -1,6 +1,6 @@
 // Stand-in for the Chart control of System.Windows.Forms.DataVisualization, which throws under
 // Mono as soon as a chart area or series is added. Compiled in only off Windows. It keeps the
-// plotted points and paints each as a plain bar in its colour, with its label below.
+// plotted points and paints them as plain bars, the series side by side at each X, with the label below.
 using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Linq;
@@ -66,25 +66,34 @@ namespace System.Windows.Forms.DataVisualization.Charting
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            DataPoint[] points = Series.SelectMany(series => series.Points).ToArray();
-            if (points.Length == 0)
+            int slots = Series.Count == 0 ? 0 : Series.Max(series => series.Points.Count);
+            if (slots == 0)
             {
                 return;
             }
             double maximum = ChartAreas.Count > 0 && !double.IsNaN(ChartAreas[0].AxisY.Maximum)
-                ? ChartAreas[0].AxisY.Maximum : Math.Max(1, points.Max(point => point.YValue));
+                ? ChartAreas[0].AxisY.Maximum : Math.Max(1, Series.SelectMany(series => series.Points).Max(point => point.YValue));
             int labelHeight = Font.Height + 4;
-            float width = (float)ClientSize.Width / points.Length;
-            for (int i = 0; i < points.Length; i++)
+            float slot = (float)ClientSize.Width / slots;
+            float bar = (slot - 8) / Series.Count;
+            for (int i = 0; i < slots; i++)
             {
-                float height = (float)(Math.Max(0, points[i].YValue) / maximum * (ClientSize.Height - labelHeight));
-                Color color = points[i].Color.IsEmpty ? Color.SteelBlue : points[i].Color;
-                using (Brush brush = new SolidBrush(color))
+                for (int s = 0; s < Series.Count; s++)
                 {
-                    e.Graphics.FillRectangle(brush, i * width + 2, ClientSize.Height - labelHeight - height, width - 4, height);
+                    if (i >= Series[s].Points.Count)
+                    {
+                        continue;
+                    }
+                    DataPoint point = Series[s].Points[i];
+                    float height = (float)(Math.Max(0, point.YValue) / maximum * (ClientSize.Height - labelHeight));
+                    using (Brush brush = new SolidBrush(point.Color.IsEmpty ? Color.SteelBlue : point.Color))
+                    {
+                        e.Graphics.FillRectangle(brush, i * slot + 4 + s * bar, ClientSize.Height - labelHeight - height, bar, height);
+                    }
                 }
-                TextRenderer.DrawText(e.Graphics, points[i].AxisLabel ?? "", Font,
-                    new Rectangle((int)(i * width), ClientSize.Height - labelHeight, (int)width, labelHeight), ForeColor);
+                string label = Series.Where(series => i < series.Points.Count).Select(series => series.Points[i].AxisLabel).FirstOrDefault(text => text != null);
+                TextRenderer.DrawText(e.Graphics, label ?? "", Font,
+                    new Rectangle((int)(i * slot), ClientSize.Height - labelHeight, (int)slot, labelHeight), ForeColor);
             }
         }
     }

@@ -45,6 +45,7 @@ namespace NCD_Notify.Tests
             Assert.That(form.Visible, Is.True);
             Assert.That(Text(form, "lblClinic"), Is.EqualTo("คลินิกความดันโลหิตสูง"));
             Assert.That(Text(form, "lblState"), Is.EqualTo("< 10% ต่ำ"));
+            Assert.That(Get<GroupBox>(form, "gbEye").Visible, Is.False, "eye");
 
             Get<Button>(form, "btnOK").PerformClick();
             foreach (string hn in new[] { "0000002", "000002", "0000005" })
