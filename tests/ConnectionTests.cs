@@ -86,6 +86,19 @@ namespace NCD_Notify.Tests
         }
 
         [Test]
+        public void CloseProgramEndsTheApplication()
+        {
+            Assert.That(EndsTheApplication(() =>
+            {
+                var form = new frmConnection();
+                form.Show();
+                Get<Button>(form, "btnSave").PerformClick();
+                return form;
+            }), Is.True);
+            Assert.That(Program.OpenDetailFormOnClose, Is.False);
+        }
+
+        [Test]
         public void EmptyFieldOrWrongPasswordSavesNothing()
         {
             var form = new frmConnection();

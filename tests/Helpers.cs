@@ -68,6 +68,23 @@ namespace NCD_Notify.Tests
             return texts;
         }
 
+        /// <summary>Runs action on a thread of its own, since Mono leaves the quit that
+        /// Application.Exit posts in the thread's queue, where it would end the next message box;
+        /// true when the form it returns and every other form are closed.</summary>
+        public static bool EndsTheApplication(Func<Form> action)
+        {
+            bool ended = false;
+            var thread = new System.Threading.Thread(() =>
+            {
+                Form form = action();
+                ended = form.IsDisposed && Application.OpenForms.Count == 0;
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            return ended;
+        }
+
         public static string ConfigFile
         {
             get { return AppDomain.CurrentDomain.SetupInformation.ConfigurationFile; }

@@ -139,6 +139,18 @@ namespace NCD_Notify.Tests
         }
 
         [Test]
+        public void ExitItemEndsTheProgram()
+        {
+            Assert.That(EndsTheApplication(() =>
+            {
+                var form = TrayForm();
+                form.Show();
+                Get<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick();
+                return form;
+            }), Is.True);
+        }
+
+        [Test]
         public void ConfigItemTurnsTheSavedStartBackAndOpensTheConnectionForm()
         {
             string saved = System.IO.File.ReadAllText(ConfigFile);
