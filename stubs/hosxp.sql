@@ -12,7 +12,7 @@ CREATE TABLE lab_order (lab_order_number INT, lab_items_code INT, lab_items_name
   lab_order_result VARCHAR(50), PRIMARY KEY (lab_order_number, lab_items_code));
 CREATE TABLE vn_stat (vn VARCHAR(13) PRIMARY KEY, hn VARCHAR(9), vstdate DATE);
 CREATE TABLE vn_lock (vn VARCHAR(13), lock_computer VARCHAR(100), lock_date_time DATETIME);
-CREATE TABLE opdscreen (vn VARCHAR(13) PRIMARY KEY, hn VARCHAR(9), vstdate DATE, bps INT, smoking_type_id INT,
+CREATE TABLE opdscreen (vn VARCHAR(13) PRIMARY KEY, vstdate DATE, bps INT, smoking_type_id INT,
   height DOUBLE, bw DOUBLE, bmi DOUBLE, waist DOUBLE);
 CREATE TABLE smoking_type (smoking_type_id INT PRIMARY KEY, smoking_type_name VARCHAR(100));
 CREATE TABLE patient (hn VARCHAR(9) PRIMARY KEY, pname VARCHAR(25), fname VARCHAR(100), lname VARCHAR(100),
@@ -102,7 +102,7 @@ INSERT INTO vn_stat VALUES
   ('6900000007', '0000003', DATE_SUB(CURDATE(), INTERVAL 60 DAY)),
   ('6900000008', '0000004', DATE_SUB(CURDATE(), INTERVAL 40 DAY)),
   ('6900000009', '0000005', DATE_SUB(CURDATE(), INTERVAL 5 DAY));
-INSERT INTO opdscreen SELECT vn, hn, vstdate, NULL, NULL, NULL, NULL, NULL, NULL FROM vn_stat;
+INSERT INTO opdscreen SELECT vn, vstdate, NULL, NULL, NULL, NULL, NULL, NULL FROM vn_stat;
 UPDATE opdscreen SET bps = 150, smoking_type_id = 1, height = 170, bw = 70, bmi = 24.22 WHERE vn = '6900000001';
 UPDATE opdscreen SET bps = 165, smoking_type_id = 2, height = 170, bw = 71, bmi = 24.57 WHERE vn = '6900000002';
 UPDATE opdscreen SET bps = 150, smoking_type_id = 2, height = 170, bw = 72, bmi = 24.91, waist = 88 WHERE vn = '6900000003';

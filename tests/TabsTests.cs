@@ -44,6 +44,9 @@ namespace NCD_Notify.Tests
             Assert.That(person.Rows[2].Cells[10].ToolTipText, Is.EqualTo("ข้อมูลไม่สมบูรณ์"));
             Assert.That(CellColour(form, "dtgPerson", "dtgPerson_CellFormatting", 0, 14), Is.EqualTo(Color.Green));
             Assert.That(CellColour(form, "dtgPerson", "dtgPerson_CellFormatting", 1, 11), Is.EqualTo(Color.SkyBlue));
+            person.Sort(person.Columns[13], System.ComponentModel.ListSortDirection.Ascending);
+            Call(form, "dtgPerson_ColumnHeaderMouseClick", person, new DataGridViewCellMouseEventArgs(13, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Assert.That(person.Rows[1].Cells[10].ToolTipText, Is.EqualTo("ข้อมูลไม่สมบูรณ์"));
             Assert.That(Column(gfr, 9), Is.EqualTo(new[] { "79.27", "?", "93.16" }));
             Assert.That(Column(gfr, 10), Is.EqualTo(new[] { "Stage 2 ไตผิดปกติ* และ GFR ลดลงเล็กน้อย", "?", "Stage 1 ไตผิดปกติ* และ GFR ปกติหรือเพิ่มขึ้น" }));
             Assert.That(CellColour(form, "dtgGFR", "dtgGFR_CellFormatting", 0, 10), Is.EqualTo(Color.Yellow));
