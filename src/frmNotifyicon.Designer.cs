@@ -2332,6 +2332,7 @@ namespace NCD_Notify
                         {
                             strHn = dtHn.Rows[0]["hn"].ToString();
                             strClinic = dtHn.Rows[0]["clinic"].ToString();
+                            strVn = "";
                         }
                         else
                         {
@@ -2349,8 +2350,9 @@ namespace NCD_Notify
             {
                 notify_hn = strHn;
                 tabCVDRisk.SelectedIndex = 0;
-                this.Visible = true;
+                // ShowInTaskbar before Visible: changing it on a shown form recreates the handle, and Mono's tab pages are then lost
                 this.ShowInTaskbar = true;
+                this.Visible = true;
                 this.WindowState = FormWindowState.Normal;
                 showSumData();
                 btnOK.Focus();

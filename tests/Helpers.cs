@@ -69,8 +69,8 @@ namespace NCD_Notify.Tests
         }
 
         /// <summary>Runs action on a thread of its own, since Mono leaves the quit that
-        /// Application.Exit posts in the thread's queue, where it would end the next message box;
-        /// true when the form it returns and every other form are closed.</summary>
+        /// Application.Exit posts in each thread's queue, where it would end the next message box;
+        /// this thread's is taken by DoEvents. True when the form it returns and every other form are closed.</summary>
         public static bool EndsTheApplication(Func<Form> action)
         {
             bool ended = false;
@@ -82,6 +82,7 @@ namespace NCD_Notify.Tests
             thread.SetApartmentState(System.Threading.ApartmentState.STA);
             thread.Start();
             thread.Join();
+            Application.DoEvents();
             return ended;
         }
 

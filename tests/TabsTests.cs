@@ -29,6 +29,10 @@ namespace NCD_Notify.Tests
         {
             var form = TrayForm();
             OpenVisit(form, "6900000006");
+            // Mono re-binds a grid the first time it shows (hidden columns show, the icon column
+            // comes first); the next load lays out as on Windows.
+            SelectTab(form, "tabCVDGFR");
+            SelectTab(form, "tabSummary");
             SelectTab(form, "tabCVDGFR");
             var person = Get<DataGridView>(form, "dtgPerson");
             var gfr = Get<DataGridView>(form, "dtgGFR");

@@ -58,6 +58,22 @@ namespace NCD_Notify.Tests
         }
 
         [Test]
+        public void ClipboardHnAfterAVisitPopupShowsTheCopiedPatient()
+        {
+            var form = TrayForm();
+            OpenVisit(form, "6900000003");
+            Get<Button>(form, "btnOK").PerformClick();
+            Sql("DELETE FROM vn_lock");
+            Clipboard.SetText("0000002");
+            Call(form, "timer1_Tick", form, EventArgs.Empty);
+            Assert.That(form.Visible, Is.True);
+            Assert.That(Text(form, "txtPatien_Name"), Is.EqualTo("นางสมศรี  มีสุข"));
+            Assert.That(Get<GroupBox>(form, "gbCVD").Visible, Is.True);
+            Assert.That(Text(form, "lblState"), Is.EqualTo("< 10% ต่ำ"));
+            form.Dispose();
+        }
+
+        [Test]
         public void IncompleteHistoryAsksToCheckAndGoesBackToTheTray()
         {
             var form = TrayForm();
