@@ -204,9 +204,12 @@ namespace NCD_Notify
             OleDbDataAdapter adt = new OleDbDataAdapter(sql, cvdCon);
             DataSet dt = new DataSet();
             string val;
-            adt.Fill(dt, "tbRisk");
-            val = dt.Tables[0].Rows[0][0].ToString();
-            closeConnection();
+            try
+            {
+                adt.Fill(dt, "tbRisk");
+                val = dt.Tables[0].Rows[0][0].ToString();
+            }
+            finally { closeConnection(); }
             return val;
         }
     }

@@ -90,6 +90,7 @@ namespace NCD_Notify
                 {
                     MySqlConnection conn = new MySqlConnection(sb.ToString());
                     conn.Open();
+                    conn.Close();
                     if (txtHost.Text.Length > 0 && txtDBName.Text.Length > 0 && txtUsername.Text.Length > 0 && txtPassword.Text.Length > 0)
                     {
                         {
@@ -126,6 +127,7 @@ namespace NCD_Notify
                                         // Writing "2" makes the next load close at once when the
                                         // status is "connected".
                                         soapBody.FirstChild.Attributes[6].Value = "2";
+                                        soapBody.FirstChild.Attributes[7].Value = cboRunStartup.Checked ? "true" : "false";
                                         soapEnvelopeXml.Save(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
                                     }
                                 }

@@ -23,10 +23,10 @@ namespace NCD_Notify
             //  query for person information
             sb.Remove(0, sb.Length);
             sb.Append("SELECT DISTINCT(ps.person_id),ps.patient_hn as hn,");
-            // Membership in both clinics comes back from GROUP_CONCAT as '001,002' and is
-            // collapsed to '001', so such a patient is graded as clinic 001. Any other
-            // combination, or a different concatenation order, is passed through unchanged.
-            sb.Append(" if((select GROUP_CONCAT(clinic) from clinicmember WHERE hn=" + SqlText(strHn) + ")='001,002','001',(select GROUP_CONCAT(clinic) from clinicmember WHERE hn=" + SqlText(strHn) + ")) as clinic");
+            // Membership in both clinics comes back from GROUP_CONCAT, ordered, as '001,002' and
+            // is collapsed to '001', so such a patient is graded as clinic 001. Any other
+            // combination is passed through unchanged.
+            sb.Append(" if((select GROUP_CONCAT(clinic ORDER BY clinic) from clinicmember WHERE hn=" + SqlText(strHn) + ")='001,002','001',(select GROUP_CONCAT(clinic ORDER BY clinic) from clinicmember WHERE hn=" + SqlText(strHn) + ")) as clinic");
             sb.Append(" ,sx.name as sexname,concat(ps.pname,ps.fname,'  ',ps.lname) as ptName, ");
             sb.Append(" ps.cid ,ps.sex  ,timestampdiff(year,ps.birthdate,curdate()) AS age,ps.birthdate,cms.clinic_member_status_name ");
             sb.Append(" ,'' as 'smoke','' as 'sbp','' as 'lab_order','' as 'cholesterol','' as 'cvd-risk'");
@@ -109,8 +109,7 @@ namespace NCD_Notify
                     row["sex"] = dtPerson.Rows[0]["sex"].ToString();
                     row["สถานะการรักษา"] = dtPerson.Rows[0]["clinic_member_status_name"].ToString();
                     // Sex and age are read once per loop pass from the single person row. Age is
-                    // measured to today, and that is the age given to the risk functions, while
-                    // the grid shows the age at the visit, taken from the query at 109.
+                    // measured to today; a graded row's risk takes the age at the visit instead.
                     reSex = Convert.ToInt16(dtPerson.Rows[0]["sex"].ToString());
                     reAge = Convert.ToInt16(dtPerson.Rows[0]["age"].ToString());
                     inAge = Convert.ToInt16(dtPerson.Rows[0]["age"].ToString());
@@ -132,6 +131,7 @@ namespace NCD_Notify
                         // example, birth 1960-05-10 and visit 2020-05-09 gives 59, and a visit one
                         // day later gives 60.
                         row["อายุ(ปี)"] = db_conn.GetData_1th("select timestampdiff(year,'" + reBirthdate + "','" + reVstdate + "') as age ", "tbAge");
+                        reAge = Convert.ToInt16(row["อายุ(ปี)"]);
 
                         sb.Remove(0, sb.Length);
                         sb.Append("SELECT ccs.clinicmember_id,ccs.vn,ccs.hn,ccs.screen_date,ccss.smoking ");
@@ -184,10 +184,10 @@ namespace NCD_Notify
                         row["ผล LAB เมื่อ"] = pDate;
                         try
                         {
-                            // Cholesterol must parse as a whole Int16. A decimal or empty result
-                            // falls back to 0 and the row becomes "?".
-                            reCho = Convert.ToInt16(dtScreen.Rows[i]["lab_order_result"].ToString());
-                            inCh = Convert.ToInt16(dtScreen.Rows[i]["lab_order_result"].ToString());
+                            // Cholesterol is rounded to a whole Int16. An empty or non-numeric
+                            // result falls back to 0 and the row becomes "?".
+                            reCho = Convert.ToInt16(Convert.ToDouble(dtScreen.Rows[i]["lab_order_result"].ToString()));
+                            inCh = reCho;
                         }
                         catch (Exception)
                         {
@@ -226,9 +226,11 @@ namespace NCD_Notify
                             tmpCh = reCho;
                             tmpSex = reSex;
 
-                            // txtColorChart and ptbState are overwritten on each graded row.
-                            // Because rows are ordered newest first, the indicator is left showing
-                            // the oldest graded row in the list.
+                            // Rows are ordered newest first, so txtColorChart and ptbState keep
+                            // what the first graded row sets: later rows put it back.
+                            bool latest = sumGreen + sumYellow + sumOrange + sumRed + sumBlack == 0;
+                            Color back = txtColorChart.BackColor, fore = txtColorChart.ForeColor;
+                            Image state = ptbState.Image;
                             if (reCVD_Risk == "g")
                             {
                                 row["CVD-Risk"] = "< 10% ต่ำ";
@@ -281,6 +283,7 @@ namespace NCD_Notify
                                 row["Risk_code"] = "?";
                                 ptbState.Image = NCD_Notify.Properties.Resources.ques;
                             }
+                            if (!latest) { txtColorChart.BackColor = back; txtColorChart.ForeColor = fore; ptbState.Image = state; }
                         }
                     }
                     dt.Rows.Add(row);
@@ -389,7 +392,7 @@ namespace NCD_Notify
             //  query for person information
             sb.Remove(0, sb.Length);
             sb.Append("SELECT DISTINCT(ps.person_id),ps.patient_hn as hn,");
-            sb.Append(" if((select GROUP_CONCAT(clinic) from clinicmember WHERE hn=" + SqlText(strHn) + ")='001,002','001',(select GROUP_CONCAT(clinic) from clinicmember WHERE hn=" + SqlText(strHn) + ")) as clinic");
+            sb.Append(" if((select GROUP_CONCAT(clinic ORDER BY clinic) from clinicmember WHERE hn=" + SqlText(strHn) + ")='001,002','001',(select GROUP_CONCAT(clinic ORDER BY clinic) from clinicmember WHERE hn=" + SqlText(strHn) + ")) as clinic");
             sb.Append(" ,sx.name as sexname,concat(ps.pname,ps.fname,'  ',ps.lname) as ptName, ");
             sb.Append(" ps.cid ,ps.sex  ,timestampdiff(year,ps.birthdate,curdate()) AS age,ps.birthdate,cms.clinic_member_status_name ");
             sb.Append(" ,'' as 'smoke','' as 'sbp','' as 'lab_order','' as 'Creatinine','' as 'cvd-risk'");
@@ -398,11 +401,11 @@ namespace NCD_Notify
             sb.Append(" LEFT OUTER JOIN sex sx ON ps.sex=sx.code ");
             sb.Append(" LEFT OUTER JOIN clinic_member_status cms on clm.clinic_member_status_id=cms.clinic_member_status_id ");
             sb.Append(" WHERE ps.death<>'Y' AND timestampdiff(year,ps.birthdate,curdate()) >=15  ");
-            // Unlike setFormatDTG, there is no empty check on this result, so Rows[0] at 371
-            // throws if the patient does not match the filters.
             sb.Append(" AND clm.hn=" + SqlText(strHn) + " limit 1");
             string sqlHN = sb.ToString();
             dtPerson = db_conn.GetData(sqlHN, "dtbPerson");
+            // setFormatDTG has already shown the "not registered" message for such a patient.
+            if (dtPerson.Rows.Count <= 0) { return; }
 
             // create table for display in datagridview
             DataTable dt = new DataTable();
@@ -445,8 +448,7 @@ namespace NCD_Notify
                 row["รหัสบัตรประชาชน"] = dtPerson.Rows[0]["cid"].ToString();
                 row["สถานะการรักษา"] = dtPerson.Rows[0]["clinic_member_status_name"].ToString();
                 reSex = Convert.ToInt16(dtPerson.Rows[0]["sex"].ToString());
-                // Age is measured to today, not to the visit date. The eGFR is calculated from
-                // this age even though the grid shows the age at the visit.
+                // Age is measured to today; a row with a result takes the age at the visit.
                 reAge = Convert.ToInt16(dtPerson.Rows[0]["age"].ToString());
 
                 if (dtScreen.Rows.Count <= 0)
@@ -465,6 +467,7 @@ namespace NCD_Notify
 
                     reBirthdate = Convert.ToDateTime(dtPerson.Rows[0]["birthdate"].ToString()).ToString("yyyy-MM-dd", dteFormat);
                     row["อายุ(ปี)"] = db_conn.GetData_1th("select timestampdiff(year,'" + reBirthdate + "','" + reVstdate + "') as age ", "tbAge");
+                    reAge = Convert.ToInt16(row["อายุ(ปี)"]);
 
                     pDate = dteLab.ToShortDateString();
                     row["ผล LAB เมื่อ"] = pDate;

@@ -21,7 +21,7 @@ namespace NCD_Notify
         {
             if (e.Value != null)
             {
-                if (e.Value == "?")
+                if (e.Value.ToString() == "?")
                 {
                     e.CellStyle.BackColor = System.Drawing.Color.SkyBlue;
                 }
@@ -31,25 +31,25 @@ namespace NCD_Notify
                 // style.
                 if (e.ColumnIndex == 14)
                 {
-                    if (e.Value == "< 10% ต่ำ")
+                    if (e.Value.ToString() == "< 10% ต่ำ")
                     {
                         e.CellStyle.BackColor = System.Drawing.Color.Green;
                         e.CellStyle.ForeColor = System.Drawing.Color.White;
                     }
-                    else if (e.Value == "10 - <20% ปานกลาง")
+                    else if (e.Value.ToString() == "10 - <20% ปานกลาง")
                     {
                         e.CellStyle.BackColor = System.Drawing.Color.Yellow;
                     }
-                    else if (e.Value == "20 - <30% สูง")
+                    else if (e.Value.ToString() == "20 - <30% สูง")
                     {
                         e.CellStyle.BackColor = System.Drawing.Color.Orange;
                     }
-                    else if (e.Value == "30 - <40% สูงมาก")
+                    else if (e.Value.ToString() == "30 - <40% สูงมาก")
                     {
                         e.CellStyle.BackColor = System.Drawing.Color.Red;
                         e.CellStyle.ForeColor = System.Drawing.Color.White;
                     }
-                    else if (e.Value == ">= 40% สูงอันตราย")
+                    else if (e.Value.ToString() == ">= 40% สูงอันตราย")
                     {
                         e.CellStyle.BackColor = System.Drawing.Color.Black;
                         e.CellStyle.ForeColor = System.Drawing.Color.White;
@@ -311,7 +311,7 @@ namespace NCD_Notify
         {
             if (e.Value != null)
             {
-                if (e.Value == "?")
+                if (e.Value.ToString() == "?")
                 {
                     e.CellStyle.BackColor = System.Drawing.Color.SkyBlue;
                 }
@@ -319,25 +319,25 @@ namespace NCD_Notify
 
                 if (e.ColumnIndex == 10)
                 {
-                    if (e.Value == "Stage 1 ไตผิดปกติ* และ GFR ปกติหรือเพิ่มขึ้น")
+                    if (e.Value.ToString() == "Stage 1 ไตผิดปกติ* และ GFR ปกติหรือเพิ่มขึ้น")
                     {
                         e.CellStyle.BackColor = System.Drawing.Color.Green;
                         e.CellStyle.ForeColor = System.Drawing.Color.White;
                     }
-                    else if (e.Value == "Stage 2 ไตผิดปกติ* และ GFR ลดลงเล็กน้อย")
+                    else if (e.Value.ToString() == "Stage 2 ไตผิดปกติ* และ GFR ลดลงเล็กน้อย")
                     {
                         e.CellStyle.BackColor = System.Drawing.Color.Yellow;
                     }
-                    else if (e.Value == "Stage 3 GFR ลดลงปานกลาง")
+                    else if (e.Value.ToString() == "Stage 3 GFR ลดลงปานกลาง")
                     {
                         e.CellStyle.BackColor = System.Drawing.Color.Orange;
                     }
-                    else if (e.Value == "Stage 4 GFR ลดลงมาก")
+                    else if (e.Value.ToString() == "Stage 4 GFR ลดลงมาก")
                     {
                         e.CellStyle.BackColor = System.Drawing.Color.Red;
                         e.CellStyle.ForeColor = System.Drawing.Color.White;
                     }
-                    else if (e.Value == "Stage 5 ไตวาย ระยะสุดท้าย")
+                    else if (e.Value.ToString() == "Stage 5 ไตวาย ระยะสุดท้าย")
                     {
                         e.CellStyle.BackColor = System.Drawing.Color.Black;
                         e.CellStyle.ForeColor = System.Drawing.Color.White;
@@ -577,13 +577,14 @@ namespace NCD_Notify
                 sb.Remove(0, sb.Length);
                 sb.Append("SELECT vstdate,height,bmi,bw from opdscreen where vn=" + strVn);
                 DataTable dtCarb = db_conn.GetData(sb.ToString(), "tbcarbScreen");
+                if (dtCarb.Rows.Count <= 0) { Cursor = System.Windows.Forms.Cursors.Default; return; }
 
                 DateTime dteScreen = Convert.ToDateTime(dtCarb.Rows[0]["vstdate"].ToString());
                 txtScreenCarbDate.Text = dteScreen.ToShortDateString();
                 txtHeight.Text = dtCarb.Rows[0]["height"].ToString();
                 string strHeigh = dtCarb.Rows[0]["height"].ToString();
                 string strBMI = dtCarb.Rows[0]["bmi"].ToString(); 
-                txtBMI.Text = Convert.ToString(Math.Round(Convert.ToDouble(strBMI),2));
+                txtBMI.Text = strBMI == "" ? "" : Convert.ToString(Math.Round(Convert.ToDouble(strBMI),2));
                 txtBW.Text = dtCarb.Rows[0]["bw"].ToString();
                 string strBw = dtCarb.Rows[0]["bw"].ToString();
                 // The allowance is computed only when height, weight and BMI are all present.

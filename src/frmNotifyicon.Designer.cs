@@ -2228,7 +2228,7 @@ namespace NCD_Notify
             }
             catch (Exception ex)
             {
-                MessageBox.Show("พบข้อผิดพลาด จาก /n" + ex.ToString() + "/nกรุณาติดต่อ Admin ครับ", "พบข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("พบข้อผิดพลาด จาก \n" + ex.ToString() + "\nกรุณาติดต่อ Admin ครับ", "พบข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2400,6 +2400,7 @@ namespace NCD_Notify
             if (dtTemp.Rows.Count <= 0)
             {
                 Cursor = Cursors.Default;
+                minimizeForm();
                 hideGroupBox();
                 return;
             }
@@ -2469,7 +2470,7 @@ namespace NCD_Notify
                 age = Convert.ToInt16(dtTemp.Rows[0]["age"].ToString());
                 sbp = Convert.ToInt16(dtTemp.Rows[0]["bps"].ToString());
                 pSmoke = dtTemp.Rows[0]["smoking_type_id"].ToString();
-                chl = Convert.ToInt16(tblab.Rows[0]["lab_Cholesterol"].ToString());
+                chl = Convert.ToInt16(Convert.ToDouble(tblab.Rows[0]["lab_Cholesterol"].ToString()));
                 hdl = Convert.ToDouble(tblab.Rows[0]["lab_HDL"].ToString());
                 ldl = Convert.ToDouble(tblab.Rows[0]["lab_LDL"].ToString());
                 mskChl.Text = tblab.Rows[0]["lab_Cholesterol"].ToString();
@@ -2588,14 +2589,15 @@ namespace NCD_Notify
             sb.Append(" ORDER BY lh.lab_order_number DESC LIMIT 1 ");
             DataTable tbegfr = new DataTable();
             tbegfr = db_conn.GetData(sb.ToString(), "tbegfr");
-            if (tbegfr.Rows.Count > 0)
+            double creatinine;
+            if (tbegfr.Rows.Count > 0 && double.TryParse(tbegfr.Rows[0]["lab_order_result"].ToString(), out creatinine))
             {
                 gbEgfr.Visible = true;
                 DateTime laborder = Convert.ToDateTime(tbegfr.Rows[0]["order_date"].ToString());
                 lblLab_Creatinine.Text = laborder.ToString("d MMMM yyyy", ThaiCulture);
                 lblCreatinine.Text = tbegfr.Rows[0]["lab_order_result"].ToString();
 
-                double egfr = CKD.CKD_cal(thai_sex, age, Convert.ToDouble(tbegfr.Rows[0]["lab_order_result"].ToString()));
+                double egfr = CKD.CKD_cal(thai_sex, age, creatinine);
                 lblEgfr.Text = egfr.ToString("#,#00.00");
                 String CKD_state = CKD.eGFR_State(egfr);
                 if (CKD_state == "g")
@@ -2671,7 +2673,7 @@ namespace NCD_Notify
             }
             catch (Exception ex)
             {
-                MessageBox.Show("พบข้อผิดพลาด จาก /n" + ex.ToString() + "/nกรุณาติดต่อ Admin ครับ", "พบข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("พบข้อผิดพลาด จาก \n" + ex.ToString() + "\nกรุณาติดต่อ Admin ครับ", "พบข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             #endregion
             #region CVDFoot
@@ -2715,7 +2717,7 @@ namespace NCD_Notify
             }
             catch (Exception ex)
             {
-                MessageBox.Show("พบข้อผิดพลาด จาก /n" + ex.ToString() + "/nกรุณาติดต่อ Admin ครับ", "พบข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("พบข้อผิดพลาด จาก \n" + ex.ToString() + "\nกรุณาติดต่อ Admin ครับ", "พบข้อผิดพลาด", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             #endregion
 

@@ -68,6 +68,7 @@ namespace NCD_Notify.Tests
 
             Assert.That(messages, Is.Empty);
             Assert.That(Settings()[6].Value, Is.EqualTo("2"));
+            Assert.That(Settings()[7].Value, Is.EqualTo("true"));
             Assert.That(Program.OpenDetailFormOnClose, Is.True);
             Assert.That(form.Visible, Is.False);
             using (var run = RunKey())
@@ -77,6 +78,7 @@ namespace NCD_Notify.Tests
 
             form = new frmConnection();
             form.Show();
+            Assert.That(Get<CheckBox>(form, "cboRunStartup").Checked, Is.True);
             Get<CheckBox>(form, "cboRunStartup").Checked = false;
             Answering(DialogResult.OK, () => Get<Button>(form, "btnTest").PerformClick());
             using (var run = RunKey())

@@ -51,9 +51,25 @@ namespace NCD_Notify.Tests
             person.Sort(person.Columns[13], System.ComponentModel.ListSortDirection.Ascending);
             Call(form, "dtgPerson_ColumnHeaderMouseClick", person, new DataGridViewCellMouseEventArgs(13, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
             Assert.That(person.Rows[1].Cells[10].ToolTipText, Is.EqualTo("ข้อมูลไม่สมบูรณ์"));
-            Assert.That(Column(gfr, 9), Is.EqualTo(new[] { "79.27", "?", "93.16" }));
+            Assert.That(Column(gfr, 9), Is.EqualTo(new[] { "79.27", "?", "93.81" }));
             Assert.That(Column(gfr, 10), Is.EqualTo(new[] { "Stage 2 ไตผิดปกติ* และ GFR ลดลงเล็กน้อย", "?", "Stage 1 ไตผิดปกติ* และ GFR ปกติหรือเพิ่มขึ้น" }));
             Assert.That(CellColour(form, "dtgGFR", "dtgGFR_CellFormatting", 0, 10), Is.EqualTo(Color.Yellow));
+            form.Dispose();
+        }
+
+        [Test]
+        public void HistoryOfAPatientNotInThePersonListOnlySaysSo()
+        {
+            var form = TrayForm();
+            OpenVisit(form, "6900000006");
+            Sql("UPDATE person SET death = 'Y' WHERE patient_hn = '0000002'");
+            try
+            {
+                var messages = Answering(DialogResult.OK, () => SelectTab(form, "tabCVDGFR"));
+                Assert.That(messages, Has.Count.EqualTo(1));
+                Assert.That(messages[0], Does.StartWith("ผู้ป่วยรายนี้ ยังไม่ลงทะเบียน ในบัญชี 1"));
+            }
+            finally { Sql("UPDATE person SET death = 'N' WHERE patient_hn = '0000002'"); }
             form.Dispose();
         }
 
@@ -86,6 +102,23 @@ namespace NCD_Notify.Tests
             SelectTab(form, "tabCARB");
             Assert.That(Text(form, "txtScreenCarbDate"), Is.EqualTo(DateTime.Today.AddDays(-30).ToShortDateString()));
             Assert.That(Text(form, "txtHeight") + "/" + Text(form, "txtBW") + "/" + Text(form, "txtBMI") + "/" + Text(form, "txtCARB"), Is.EqualTo("170/72/24.91/21.4"));
+
+            // The latest visit without a BMI, then without a screening row at all.
+            Sql("UPDATE opdscreen SET bmi = NULL WHERE vn = '6900000003'");
+            try
+            {
+                SelectTab(form, "tabSummary");
+                SelectTab(form, "tabCARB");
+                Assert.That(Text(form, "txtHeight") + "/" + Text(form, "txtBMI"), Is.EqualTo("170/"));
+                Sql("UPDATE opdscreen SET vn = '6900000099' WHERE vn = '6900000003'");
+                SelectTab(form, "tabSummary");
+                SelectTab(form, "tabCARB");
+                Assert.That(form.Cursor, Is.EqualTo(Cursors.Default));
+            }
+            finally
+            {
+                Sql("UPDATE opdscreen SET vn = '6900000003', bmi = 24.91 WHERE vn IN ('6900000003', '6900000099')");
+            }
             form.Dispose();
         }
 
@@ -99,8 +132,10 @@ namespace NCD_Notify.Tests
             Assert.That(cvd.Series["CVD-Risk"].Points.Select(p => p.YValue), Is.EqualTo(new double[] { 2, 4, 3 }));
             Assert.That(cvd.Series["CVD-Color"].Points.Select(p => p.Color), Is.EqualTo(new[] { Color.Yellow, Color.Red, Color.Orange }));
             Assert.That(cvd.Series["CVD-Risk"].Points[2].AxisLabel, Is.EqualTo(DateTime.Today.AddDays(-30).ToShortDateString()));
+            // The what-if's colour and picture are left at the newest graded result.
+            Assert.That(Get<TextBox>(form, "txtColorChart").BackColor, Is.EqualTo(Color.Orange));
             var gfr = Get<Chart>(form, "chartGFR");
-            Assert.That(gfr.Series["GFR_State"].Points.Select(p => p.YValue), Is.EqualTo(new[] { 83.18, 74.12, 66.72 }));
+            Assert.That(gfr.Series["GFR_State"].Points.Select(p => p.YValue), Is.EqualTo(new[] { 83.76, 74.65, 66.72 }));
             Assert.That(gfr.Series["GFR-Color"].Points.Select(p => p.Color), Is.EqualTo(new[] { Color.Yellow, Color.Yellow, Color.Yellow }));
             form.Dispose();
         }

@@ -74,6 +74,41 @@ namespace NCD_Notify.Tests
         }
 
         [Test]
+        public void ClinicMemberWithoutAVisitGoesBackToTheTray()
+        {
+            var form = TrayForm();
+            OpenVisit(form, "6900000003");
+            Get<Button>(form, "btnOK").PerformClick();
+            Sql("DELETE FROM vn_lock");
+            Sql("INSERT INTO clinicmember VALUES (9, '0000006', '001', 1)");
+            try
+            {
+                Clipboard.SetText("0000006");
+                Call(form, "timer1_Tick", form, EventArgs.Empty);
+                Assert.That(form.Visible, Is.False);
+            }
+            finally { Sql("DELETE FROM clinicmember WHERE clinicmember_id = 9"); }
+            form.Dispose();
+        }
+
+        [Test]
+        public void DecimalCholesterolIsGradedAndTextCreatinineHidesTheEgfr()
+        {
+            var form = TrayForm();
+            Sql("UPDATE lab_order SET lab_order_result = IF(lab_items_code = 102, '250.4', 'รอผล') WHERE lab_order_number = 3 AND lab_items_code IN (101, 102)");
+            try
+            {
+                Assert.That(OpenVisit(form, "6900000003"), Is.Empty);
+                Assert.That(form.Visible, Is.True);
+                Assert.That(Text(form, "lblState"), Is.EqualTo("20 - <30% สูง"));
+                Assert.That(Get<GroupBox>(form, "gbEgfr").Visible, Is.False);
+                Assert.That(Get<GroupBox>(form, "gbEye").Visible, Is.True);
+            }
+            finally { Sql("UPDATE lab_order SET lab_order_result = IF(lab_items_code = 102, '250', '1.2') WHERE lab_order_number = 3 AND lab_items_code IN (101, 102)"); }
+            form.Dispose();
+        }
+
+        [Test]
         public void IncompleteHistoryAsksToCheckAndGoesBackToTheTray()
         {
             var form = TrayForm();
