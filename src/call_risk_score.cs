@@ -11,7 +11,7 @@ namespace NCD_Notify
         /// </summary>
         public static double[] doCalculate(double age, double smoke, double dm, double sbp, double sex, double tc, double ldl, double hdl, double whr, double wc)
         {
-            double score,reCVD_Risk,tmpScore,re_rateCVD_Risk,reRate;
+            double score,reCVD_Risk,tmpScore,re_rateCVD_Risk;
             double[] paramscore;
             // LDL above 90 is scored as 90.
             if (ldl > 90)
@@ -137,8 +137,6 @@ namespace NCD_Notify
             {
                 reCVD_Risk = 0.30;
             }
-
-            reRate = reCVD_Risk/re_rateCVD_Risk;
 
             paramscore = new double[4]{score,reCVD_Risk,tmpScore,re_rateCVD_Risk};
             return paramscore;

@@ -50,7 +50,7 @@ namespace NCD_Notify
             else if (ccho >= 320)
             { fcho = "32"; }
 
-            cal_clo = cse.ToString() + cmoke.ToString() + fcho;
+            cal_clo = cse + cmoke + fcho;
             return cal_clo;
 
         }

@@ -20,7 +20,6 @@ namespace NCD_Notify
         public static void db_connect()
         {
             StringBuilder strConn = new StringBuilder();
-            strConn.Remove(0, strConn.Length);
             XmlDocument soapEnvelopeXml = new XmlDocument();
             soapEnvelopeXml.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
             // Every child of the root must be an element, since the loop casts each node to
@@ -30,13 +29,13 @@ namespace NCD_Notify
                 if (soapBody.Name == "connectionStrings")
                 {
                     strConn.Append("Server=");
-                    strConn.Append(soapBody.FirstChild.Attributes[1].Value.ToString());
+                    strConn.Append(soapBody.FirstChild.Attributes[1].Value);
                     strConn.Append(";Database=");
-                    strConn.Append(soapBody.FirstChild.Attributes[2].Value.ToString());
+                    strConn.Append(soapBody.FirstChild.Attributes[2].Value);
                     strConn.Append(";User ID=");
-                    strConn.Append(soapBody.FirstChild.Attributes[3].Value.ToString());
+                    strConn.Append(soapBody.FirstChild.Attributes[3].Value);
                     strConn.Append(";Password=");
-                    strConn.Append(soapBody.FirstChild.Attributes[4].Value.ToString());
+                    strConn.Append(soapBody.FirstChild.Attributes[4].Value);
                     strConn.Append(";");
                 }
 

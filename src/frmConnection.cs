@@ -44,12 +44,12 @@ namespace NCD_Notify
             {
                 if (soapBody.Name == "connectionStrings")
                 {
-                    txtHost.Text = soapBody.FirstChild.Attributes[1].Value.ToString();
-                    txtDBName.Text = soapBody.FirstChild.Attributes[2].Value.ToString();
-                    txtUsername.Text = soapBody.FirstChild.Attributes[3].Value.ToString();
-                    txtPassword.Text = soapBody.FirstChild.Attributes[4].Value.ToString();
-                    strStart = soapBody.FirstChild.Attributes[6].Value.ToString();
-                    strStartUp = soapBody.FirstChild.Attributes[7].Value.ToString();
+                    txtHost.Text = soapBody.FirstChild.Attributes[1].Value;
+                    txtDBName.Text = soapBody.FirstChild.Attributes[2].Value;
+                    txtUsername.Text = soapBody.FirstChild.Attributes[3].Value;
+                    txtPassword.Text = soapBody.FirstChild.Attributes[4].Value;
+                    strStart = soapBody.FirstChild.Attributes[6].Value;
+                    strStartUp = soapBody.FirstChild.Attributes[7].Value;
                 }
             }
             if(strStart=="2"){
@@ -141,7 +141,7 @@ namespace NCD_Notify
                             {
                                 // Reached only after the trial connection opened, so the registry
                                 // or config write failed. The form stays open.
-                                MessageBox.Show("ไม่สามารถบันทึกการเชื่อมต่อได้ เนื่องจาก " + er.Message.ToString() + " กรุณาตรวจสอบรายละเอียดการเชื่อมต่ออีกครั้ง หรือติดต่อ Admin", "ตรวจสอบการเชื่อมต่อฐานข้อมูล", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                MessageBox.Show("ไม่สามารถบันทึกการเชื่อมต่อได้ เนื่องจาก " + er.Message + " กรุณาตรวจสอบรายละเอียดการเชื่อมต่ออีกครั้ง หรือติดต่อ Admin", "ตรวจสอบการเชื่อมต่อฐานข้อมูล", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                 this.Cursor = Cursors.Default;
                             }
                         }
@@ -155,7 +155,7 @@ namespace NCD_Notify
                 }
                 catch (Exception er)
                 {
-                    MessageBox.Show("ไม่สามารถเชื่อมต่อฐานข้อมูลได้ เนื่องจาก " + er.Message.ToString() + " กรุณาตรวจสอบรายละเอียดการเชื่อมต่ออีกครั้ง หรือติดต่อ Admin", "ตรวจสอบการเชื่อมต่อฐานข้อมูล", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("ไม่สามารถเชื่อมต่อฐานข้อมูลได้ เนื่องจาก " + er.Message + " กรุณาตรวจสอบรายละเอียดการเชื่อมต่ออีกครั้ง หรือติดต่อ Admin", "ตรวจสอบการเชื่อมต่อฐานข้อมูล", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.Cursor = Cursors.Default;
                 }
                 this.Cursor = Cursors.Default;

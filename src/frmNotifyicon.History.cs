@@ -178,7 +178,7 @@ namespace NCD_Notify
                             row["SBP"] = reBPS.ToString();
                             // inSBP is only updated when a valid reading exists, so on rows
                             // without one it keeps the value from an earlier row.
-                            inSBP = Convert.ToInt16(reBPS.ToString());
+                            inSBP = reBPS;
                         }
                         pDate = dteLab.ToShortDateString();
                         row["ผล LAB เมื่อ"] = pDate;
@@ -439,8 +439,7 @@ namespace NCD_Notify
             while (i <= dtScreen.Rows.Count - 1)
             {
                 DataRow row = dt.NewRow();
-                int intAnum = i + 1;
-                row["ลำดับที่"] = intAnum.ToString();
+                row["ลำดับที่"] = (i + 1).ToString();
 
                 row["HN"] = dtPerson.Rows[0]["hn"].ToString();
                 row["เพศ"] = dtPerson.Rows[0]["sexname"].ToString();

@@ -52,7 +52,7 @@ namespace NCD_Notify
                 sb.Append("LEFT OUTER JOIN dmht_eye_screen_laser desl ON cces.dmht_eye_screen_laser_id=desl.dmht_eye_screen_laser_id ");
                 sb.Append("LEFT OUTER JOIN dmht_eye_screen_blindness desb ON cces.dmht_eye_screen_blindness_id=desb.dmht_eye_screen_blindness_id ");
                 sb.Append("LEFT OUTER JOIN dmht_eye_screen_cataract dmesc ON cces.dmht_eye_screen_cataract_id=dmesc.dmht_eye_screen_cataract_id ");
-                sb.Append("where cces.clinicmember_cormobidity_screen_id =" + qccidcs.ToString());
+                sb.Append("where cces.clinicmember_cormobidity_screen_id =" + qccidcs);
 
                 DataTable dtHnEyeScreen = db_conn.GetData(sb.ToString(), "dtHnEyeScreen");
                 if (dtHnEyeScreen.Rows.Count > 0)
@@ -101,7 +101,7 @@ namespace NCD_Notify
         {
             try
             {
-                String dtCheckconnection = db_conn.GetData_1th("select 1 as cc", "tbCheckconnection");
+                db_conn.GetData_1th("select 1 as cc", "tbCheckconnection");
                 Program.connectionStatus = "connected";
                 timer1.Enabled = true;
             }
@@ -135,7 +135,7 @@ namespace NCD_Notify
             if (strHn == "")
             {
                 sb.Remove(0, sb.Length);
-                sb.Append("SELECT vn,lock_computer,lock_date_time FROM vn_lock WHERE lock_computer='" + System.Environment.MachineName.ToString() + "'");
+                sb.Append("SELECT vn,lock_computer,lock_date_time FROM vn_lock WHERE lock_computer='" + System.Environment.MachineName + "'");
                 DataTable dtVn = db_conn.GetData(sb.ToString(), "dtVn");
 
                 if (dtVn.Rows.Count > 0)
@@ -162,7 +162,7 @@ namespace NCD_Notify
                 }
                 else
                 {
-                    strClipboard = System.Windows.Forms.Clipboard.GetText().ToString();
+                    strClipboard = System.Windows.Forms.Clipboard.GetText();
                     if ((notify_hn == strClipboard))
                     {
                         strHn = "";
@@ -175,7 +175,7 @@ namespace NCD_Notify
                         sb.Remove(0, sb.Length);
                         sb.Append(" SELECT c.hn,c.clinic ");
                         sb.Append(" from  clinicmember c ");
-                        sb.Append(" where c.hn ='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(strClipboard.ToString()) + "' ");
+                        sb.Append(" where c.hn ='" + MySql.Data.MySqlClient.MySqlHelper.EscapeString(strClipboard) + "' ");
                         sb.Append(" AND c.clinic in ('001','002')");
 
                         DataTable dtHn = db_conn.GetData(sb.ToString(), "dtHn");
@@ -225,7 +225,6 @@ namespace NCD_Notify
         private void showSumData()
         {
             Cursor = Cursors.WaitCursor;
-            string _today = DateTime.Now.ToString("yyyy-MM-dd", UsaCulture);
             sb.Remove(0, sb.Length);
 
             sb.Append(" SELECT v.vstdate,p.hn,concat(p.pname,p.fname,'  ',p.lname) as ptName,p.sex,s.name ");
@@ -296,8 +295,7 @@ namespace NCD_Notify
             sb.Append("                  SELECT sys_value FROM sys_var WHERE sys_name='lab_link_tc'))  ");
             sb.Append(" AND lh.hn=" + strHn);
             sb.Append(" ORDER BY lo.lab_order_number DESC LIMIT 1 ");
-            DataTable tblab = new DataTable();
-            tblab = db_conn.GetData(sb.ToString(), "tblab");
+            DataTable tblab = db_conn.GetData(sb.ToString(), "tblab");
             if (tblab.Rows.Count > 0)
             {
                 DateTime laborder_date = Convert.ToDateTime(tblab.Rows[0]["order_date"].ToString());
@@ -348,7 +346,6 @@ namespace NCD_Notify
 
             String state = "";
             String riskScore = "";
-            double risk = 0;
 
             int thaiSmoke = 0;
             rboDonSmoke.Checked = true;
@@ -379,7 +376,6 @@ namespace NCD_Notify
                     {
                         riskScore = dbCVDRisk.DM(thai_sex, pSmoke, chl, age, sbp);
                         state = dbCVDRisk.risk_state(riskScore);
-                        risk = 1;
 
                         reClinic = "001";
                     }
@@ -387,7 +383,6 @@ namespace NCD_Notify
                     {
                         riskScore = dbCVDRisk.HT(thai_sex, pSmoke, chl, age, sbp);
                         state = dbCVDRisk.risk_state(riskScore);
-                        risk = 0;
                         reClinic = "002";
                     }
 
@@ -438,8 +433,7 @@ namespace NCD_Notify
             sb.Append("     SELECT sys_value FROM sys_var WHERE sys_name='lab_link_cr')) ");
             sb.Append(" AND lh.hn=" + strHn);
             sb.Append(" ORDER BY lh.lab_order_number DESC LIMIT 1 ");
-            DataTable tbegfr = new DataTable();
-            tbegfr = db_conn.GetData(sb.ToString(), "tbegfr");
+            DataTable tbegfr = db_conn.GetData(sb.ToString(), "tbegfr");
             double creatinine;
             if (tbegfr.Rows.Count > 0 && double.TryParse(tbegfr.Rows[0]["lab_order_result"].ToString(), out creatinine))
             {
@@ -503,7 +497,7 @@ namespace NCD_Notify
                     sb.Append(" LEFT OUTER JOIN clinicmember_cormobidity_eye_screen cces ON ccs.clinicmember_cormobidity_screen_id=cces.clinicmember_cormobidity_screen_id ");
                     sb.Append(" LEFT OUTER JOIN dmht_eye_screen_result desrll ON cces.dmht_eye_screen_result_left_id=desrll.dmht_eye_screen_result_id  ");
                     sb.Append(" LEFT OUTER JOIN dmht_eye_screen_result desrlr ON cces.dmht_eye_screen_result_right_id=desrlr.dmht_eye_screen_result_id   ");
-                    sb.Append(" WHERE  ccs.clinicmember_cormobidity_screen_id=" + qccidcs.ToString());
+                    sb.Append(" WHERE  ccs.clinicmember_cormobidity_screen_id=" + qccidcs);
 
                     DataTable dtHnEyeScreen = db_conn.GetData(sb.ToString(), "dtHnEyeScreen");
                     if (dtHnEyeScreen.Rows.Count > 0)
@@ -547,7 +541,7 @@ namespace NCD_Notify
                     sb.Append(" LEFT OUTER JOIN clinicmember_cormobidity_foot_screen ccfs on ccs.clinicmember_cormobidity_screen_id=ccfs.clinicmember_cormobidity_screen_id ");
                     sb.Append(" LEFT OUTER JOIN dmht_foot_screen_result dfsrl ON ccfs.dmht_foot_screen_result_left_id=dfsrl.dmht_foot_screen_result_id ");
                     sb.Append(" LEFT OUTER JOIN dmht_foot_screen_result dfsrr ON ccfs.dmht_foot_screen_result_right_id=dfsrr.dmht_foot_screen_result_id ");
-                    sb.Append(" WHERE ccs.clinicmember_cormobidity_screen_id =" + qccsid.ToString());
+                    sb.Append(" WHERE ccs.clinicmember_cormobidity_screen_id =" + qccsid);
 
                     DataTable dtfootscreen = db_conn.GetData(sb.ToString(), "dtfootscreen");
                     if (dtfootscreen.Rows.Count > 0)

@@ -82,7 +82,7 @@ namespace NCD_Notify
                 {
                     // Attributes[6] relies on the attribute order in the config file. If the entry
                     // has fewer than seven attributes, this throws.
-                    strStart = xmlElem.FirstChild.Attributes[6].Value.ToString();
+                    strStart = xmlElem.FirstChild.Attributes[6].Value;
                 }
             }
             // Only the value "2" triggers the rewrite. Any other value leaves the file untouched.
@@ -107,7 +107,7 @@ namespace NCD_Notify
                 }
                 catch (Exception exe)
                 {
-                    MessageBox.Show("เปิดหน้า config ไม่ได้ เนื่องจาก " + exe.Message.ToString() + " กรุณาตรวจสอบรายละเอียดการเชื่อมต่ออีกครั้ง หรือติดต่อ Admin"
+                    MessageBox.Show("เปิดหน้า config ไม่ได้ เนื่องจาก " + exe.Message + " กรุณาตรวจสอบรายละเอียดการเชื่อมต่ออีกครั้ง หรือติดต่อ Admin"
                                                           , "ตรวจสอบการเชื่อมต่อฐานข้อมูล", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -234,21 +234,21 @@ namespace NCD_Notify
 
                 // Convert.ToInt16 throws on text that is not a number or on values above 32767. An
                 // SBP or cholesterol of 0 skips the calculation.
-                if (((strTestSmoke != "") && Convert.ToInt16(mskSBP.Text.ToString()) > 0) && (Convert.ToInt16(mskChl.Text.ToString()) > 0))
+                if (((strTestSmoke != "") && Convert.ToInt16(mskSBP.Text) > 0) && (Convert.ToInt16(mskChl.Text) > 0))
                 {
                     // Clinic "001" uses the DM table and "002" the HT table. For any other clinic,
                     // strTestCVDRisk keeps its previous value, and showResult still runs with it.
                     if (reClinic == "001")
                     {
-                        strTestCVDRisk = dbCVDRisk.DM(reSex, strTestSmoke, Convert.ToInt16(mskChl.Text.ToString())
-                                             , Convert.ToInt16(mskAge.Text.ToString()), Convert.ToInt16(mskSBP.Text.ToString()));
+                        strTestCVDRisk = dbCVDRisk.DM(reSex, strTestSmoke, Convert.ToInt16(mskChl.Text)
+                                             , Convert.ToInt16(mskAge.Text), Convert.ToInt16(mskSBP.Text));
                     }
                     else
                     {
                         if (reClinic == "002")
                         {
-                            strTestCVDRisk = dbCVDRisk.HT(reSex, strTestSmoke, Convert.ToInt16(mskChl.Text.ToString())
-                                                 , Convert.ToInt16(mskAge.Text.ToString()), Convert.ToInt16(mskSBP.Text.ToString()));
+                            strTestCVDRisk = dbCVDRisk.HT(reSex, strTestSmoke, Convert.ToInt16(mskChl.Text)
+                                                 , Convert.ToInt16(mskAge.Text), Convert.ToInt16(mskSBP.Text));
                         }
                     }
 
@@ -672,9 +672,7 @@ namespace NCD_Notify
             }
             TFs = TiTemH*TXFP*55/100;
 
-            double tMark = 0;
-	        tMark = (TFs/4)/18;
-            return (tMark).ToString("#,##0.0");
+            return ((TFs/4)/18).ToString("#,##0.0");
 
         }
         #endregion
@@ -702,24 +700,24 @@ namespace NCD_Notify
         /// </summary>
         private void tabCVDRisk_Selected(object sender, TabControlEventArgs e)
         {
-            if (e.TabPage.Name.ToString() == "tabEye")
+            if (e.TabPage.Name == "tabEye")
             {
                 eye_screen();
             }
             else{
-                if (e.TabPage.Name.ToString() == "tabFoot")
+                if (e.TabPage.Name == "tabFoot")
                 {
                     foot_screen();
                 }
                 else
                 {
-                    if (e.TabPage.Name.ToString() == "tabCARB")
+                    if (e.TabPage.Name == "tabCARB")
                     {
                         showCARB();
                     }
                     else
                     {
-                        if (e.TabPage.Name.ToString() == "tabGraph")
+                        if (e.TabPage.Name == "tabGraph")
                         {
                             // While Program.limit_record is "limit 1", the grids hold a limited
                             // set. The first visit to the graph tab clears the limit and reloads
@@ -740,7 +738,7 @@ namespace NCD_Notify
                         }
                         else
                         {
-                            if (e.TabPage.Name.ToString() == "tabCVDGFR")
+                            if (e.TabPage.Name == "tabCVDGFR")
                             {
                                 Cursor = System.Windows.Forms.Cursors.WaitCursor;
                                 setFormatDTG();
@@ -751,7 +749,7 @@ namespace NCD_Notify
                             {
                                 // The name "tabDocotr" must match the designer's tab page name
                                 // exactly as spelled.
-                                if (e.TabPage.Name.ToString() == "tabDocotr")
+                                if (e.TabPage.Name == "tabDocotr")
                                 {
                                     Cursor = System.Windows.Forms.Cursors.WaitCursor;
                                     SetDoctorTab();

@@ -349,7 +349,6 @@ namespace NCD_Notify
             try // ::::::: Procedure open Connection MySql
             {
                 sb = new StringBuilder();
-                sb.Remove(0, sb.Length);
                 // อ่าน file XML เพื่อเอาไปเชื่อมต่อ ฐานข้อมูล mysql
                 XmlDocument doc = new XmlDocument(); // สร้าง document
                 // With no resolver the settings file cannot pull in external DTDs or entities
@@ -364,7 +363,7 @@ namespace NCD_Notify
                     if (myXMLElement.Name == "connectionStrings")
                     {
                         // for conn to Hos
-                        hos_db = myXMLElement.FirstChild.Attributes[2].Value.ToString();  // Attributes[] อ้างเพือหา attribute ใน xml
+                        hos_db = myXMLElement.FirstChild.Attributes[2].Value;  // Attributes[] อ้างเพือหา attribute ใน xml
                     }
                 }
             }
@@ -482,7 +481,7 @@ namespace NCD_Notify
             {
                 if (ctrl is TextBox)
                 {
-                    ((TextBox)ctrl).Text = "";
+                    ctrl.Text = "";
                 }
             }
 
