@@ -5,46 +5,45 @@ namespace NCD_Notify
     class CKD
     {
         /// <summary>
-        /// Only sex 1 and 2 set the constants. Any other value leaves D at 0, so the result is 0.
+        /// Only sex 1 and 2 set the constants. Any other value leaves factor at 0, so the result is 0.
         /// Example: sex 1, age 50, Cr 0.9 gives 141 * 1 * 0.993^50 = 141 * 0.704, about 99.2.
         /// </summary>
         public static double CKD_cal(int sex, int age, double Cr)
         {
-            double A = Cr;
-            double B = 0;
-            double C = 0;
-            int D = 0;
-            double E, F,T_eGFR;
+            double exponent = 0;
+            double kappa = 0;
+            int factor = 0;
+            double crTerm, ageTerm,T_eGFR;
 
             if (sex == 1)
             {
-                C = 0.9;
-                D = 141;
+                kappa = 0.9;
+                factor = 141;
                 if (Cr <= 0.9)
                 {
-                    B = -0.411;
+                    exponent = -0.411;
                 }
                 else if (Cr > 0.9)
                 {
-                    B = -1.209;
+                    exponent = -1.209;
                 }
             }
             else if (sex == 2)
             {
-                C = 0.7;
-                D = 144;
+                kappa = 0.7;
+                factor = 144;
                 if (Cr <= 0.7)
                 {
-                    B = -0.329;
+                    exponent = -0.329;
                 }
                 else if (Cr > 0.7)
                 {
-                    B = -1.209;
+                    exponent = -1.209;
                 }
             }
-            E = D * Math.Pow(A / C, B);
-            F = Math.Pow(0.993, age);
-            T_eGFR = E * F;
+            crTerm = factor * Math.Pow(Cr / kappa, exponent);
+            ageTerm = Math.Pow(0.993, age);
+            T_eGFR = crTerm * ageTerm;
             return T_eGFR;
         }
 

@@ -26,17 +26,17 @@ namespace NCD_Notify
         /// </summary>
         public static string cal_column(int csex, string csmoke, int ccho)
         {
-            string cse, cmoke;
-            string cal_clo;
+            string sex_letter, smoke_text;
+            string cal_col;
             if (csex == 1)
             {
-                cse = "m";
+                sex_letter = "m";
             }
             else
-            { cse = "w"; }
+            { sex_letter = "w"; }
 
             // Only letters and digits of the smoke text reach the column name.
-            cmoke = new string(csmoke.Where(char.IsLetterOrDigit).ToArray());
+            smoke_text = new string(csmoke.Where(char.IsLetterOrDigit).ToArray());
 
             // The bands cover every int, so fcho is always set here.
             if (ccho <= 199)
@@ -50,8 +50,8 @@ namespace NCD_Notify
             else if (ccho >= 320)
             { fcho = "32"; }
 
-            cal_clo = cse + cmoke + fcho;
-            return cal_clo;
+            cal_col = sex_letter + smoke_text + fcho;
+            return cal_col;
 
         }
         /// <summary>
@@ -62,7 +62,7 @@ namespace NCD_Notify
         {
             connCVD();
             int cal_row;
-            string find_clo,sqlStr;
+            string find_col,sqlStr;
             if (age >= 65)
             { rowStart = 0; }
             else if (age >= 60 && age <= 64)
@@ -85,9 +85,9 @@ namespace NCD_Notify
 
             // The + 1 makes the lowest row ID 1.
             cal_row = rowStart + addRow + 1;
-            find_clo = dbCVDRisk.cal_column(sex, smoke, cho);
+            find_col = dbCVDRisk.cal_column(sex, smoke, cho);
 
-            sqlStr = @"SELECT " + find_clo +
+            sqlStr = @"SELECT " + find_col +
                                " FROM cholesterol " + " where ID=" + cal_row;
 
             return dbCVDRisk.GetData(sqlStr);
@@ -100,7 +100,7 @@ namespace NCD_Notify
         {
             connCVD();
             int cal_row;
-            string find_clo,sqlStr;
+            string find_col,sqlStr;
 
             if (age >= 65)
             { rowStart = 20; }
@@ -123,9 +123,9 @@ namespace NCD_Notify
             { addRow = 3; }
 
             cal_row = rowStart + addRow + 1;
-            find_clo = dbCVDRisk.cal_column(sex, smoke, cho);
+            find_col = dbCVDRisk.cal_column(sex, smoke, cho);
 
-            sqlStr = @"SELECT " + find_clo +
+            sqlStr = @"SELECT " + find_col +
                     " FROM cholesterol " + " where ID=" + cal_row;
 
             return dbCVDRisk.GetData(sqlStr);

@@ -20,22 +20,22 @@ namespace NCD_Notify
         public static void db_connect()
         {
             StringBuilder strConn = new StringBuilder();
-            XmlDocument soapEnvelopeXml = new XmlDocument();
-            soapEnvelopeXml.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+            XmlDocument xmlDoc = new XmlDocument();
+            xmlDoc.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
             // Every child of the root must be an element, since the loop casts each node to
             // XmlElement.
-            foreach (XmlElement soapBody in soapEnvelopeXml.DocumentElement)
+            foreach (XmlElement xmlElem in xmlDoc.DocumentElement)
             {
-                if (soapBody.Name == "connectionStrings")
+                if (xmlElem.Name == "connectionStrings")
                 {
                     strConn.Append("Server=");
-                    strConn.Append(soapBody.FirstChild.Attributes[1].Value);
+                    strConn.Append(xmlElem.FirstChild.Attributes[1].Value);
                     strConn.Append(";Database=");
-                    strConn.Append(soapBody.FirstChild.Attributes[2].Value);
+                    strConn.Append(xmlElem.FirstChild.Attributes[2].Value);
                     strConn.Append(";User ID=");
-                    strConn.Append(soapBody.FirstChild.Attributes[3].Value);
+                    strConn.Append(xmlElem.FirstChild.Attributes[3].Value);
                     strConn.Append(";Password=");
-                    strConn.Append(soapBody.FirstChild.Attributes[4].Value);
+                    strConn.Append(xmlElem.FirstChild.Attributes[4].Value);
                     strConn.Append(";");
                 }
 

@@ -25,7 +25,7 @@ namespace NCD_Notify
             this.txtPassword = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.btnMinimize = new System.Windows.Forms.Button();
-            this.btnSave = new System.Windows.Forms.Button();
+            this.btnExit = new System.Windows.Forms.Button();
             this.btnTest = new System.Windows.Forms.Button();
             this.cboRunStartup = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
@@ -109,18 +109,18 @@ namespace NCD_Notify
             this.btnMinimize.Visible = false;
             this.btnMinimize.Click += new System.EventHandler(this.btnMinimize_Click);
             // 
-            // btnSave
+            // btnExit
             // 
-            this.btnSave.Image = global::NCD_Notify.Properties.Resources.Close2;
-            this.btnSave.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.btnSave.Location = new System.Drawing.Point(290, 248);
-            this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new System.Drawing.Size(100, 33);
-            this.btnSave.TabIndex = 9;
-            this.btnSave.Text = "ปิดโปรแกรม";
-            this.btnSave.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.btnSave.UseVisualStyleBackColor = true;
-            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            this.btnExit.Image = global::NCD_Notify.Properties.Resources.Close2;
+            this.btnExit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnExit.Location = new System.Drawing.Point(290, 248);
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new System.Drawing.Size(100, 33);
+            this.btnExit.TabIndex = 9;
+            this.btnExit.Text = "ปิดโปรแกรม";
+            this.btnExit.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnExit.UseVisualStyleBackColor = true;
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
             // 
             // btnTest
             // 
@@ -153,7 +153,7 @@ namespace NCD_Notify
             this.ControlBox = false;
             this.Controls.Add(this.cboRunStartup);
             this.Controls.Add(this.btnMinimize);
-            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnExit);
             this.Controls.Add(this.btnTest);
             this.Controls.Add(this.txtPassword);
             this.Controls.Add(this.label4);
@@ -184,7 +184,7 @@ namespace NCD_Notify
         private System.Windows.Forms.TextBox txtPassword;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Button btnTest;
-        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnExit;
         private System.Windows.Forms.Button btnMinimize;
         private System.Windows.Forms.CheckBox cboRunStartup;
     }

@@ -24,9 +24,9 @@ namespace NCD_Notify
         }
 
         /// <summary>
-        /// Despite its name, this button exits the whole application.
+        /// Exits the whole application.
         /// </summary>
-        private void btnSave_Click(object sender, EventArgs e)
+        private void btnExit_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }
@@ -38,18 +38,18 @@ namespace NCD_Notify
         /// </summary>
         private void frmConnection_Load(object sender, EventArgs e)
         {
-            XmlDocument soapEnvelopeXml = new XmlDocument();
-            soapEnvelopeXml.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
-            foreach (XmlElement soapBody in soapEnvelopeXml.DocumentElement)
+            XmlDocument xmlDoc = new XmlDocument();
+            xmlDoc.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+            foreach (XmlElement xmlElem in xmlDoc.DocumentElement)
             {
-                if (soapBody.Name == "connectionStrings")
+                if (xmlElem.Name == "connectionStrings")
                 {
-                    txtHost.Text = soapBody.FirstChild.Attributes[1].Value;
-                    txtDBName.Text = soapBody.FirstChild.Attributes[2].Value;
-                    txtUsername.Text = soapBody.FirstChild.Attributes[3].Value;
-                    txtPassword.Text = soapBody.FirstChild.Attributes[4].Value;
-                    strStart = soapBody.FirstChild.Attributes[6].Value;
-                    strStartUp = soapBody.FirstChild.Attributes[7].Value;
+                    txtHost.Text = xmlElem.FirstChild.Attributes[1].Value;
+                    txtDBName.Text = xmlElem.FirstChild.Attributes[2].Value;
+                    txtUsername.Text = xmlElem.FirstChild.Attributes[3].Value;
+                    txtPassword.Text = xmlElem.FirstChild.Attributes[4].Value;
+                    strStart = xmlElem.FirstChild.Attributes[6].Value;
+                    strStartUp = xmlElem.FirstChild.Attributes[7].Value;
                 }
             }
             if(strStart=="2"){
@@ -114,21 +114,21 @@ namespace NCD_Notify
 
                                     }
                                 }
-                                XmlDocument soapEnvelopeXml = new XmlDocument();
-                                soapEnvelopeXml.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
-                                foreach (XmlElement soapBody in soapEnvelopeXml.DocumentElement)
+                                XmlDocument xmlDoc = new XmlDocument();
+                                xmlDoc.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+                                foreach (XmlElement xmlElem in xmlDoc.DocumentElement)
                                 {
-                                    if (soapBody.Name == "connectionStrings")
+                                    if (xmlElem.Name == "connectionStrings")
                                     {
-                                        soapBody.FirstChild.Attributes[1].Value = txtHost.Text.Trim();
-                                        soapBody.FirstChild.Attributes[2].Value = txtDBName.Text.Trim();
-                                        soapBody.FirstChild.Attributes[3].Value = txtUsername.Text.Trim();
-                                        soapBody.FirstChild.Attributes[4].Value = txtPassword.Text.Trim();
+                                        xmlElem.FirstChild.Attributes[1].Value = txtHost.Text.Trim();
+                                        xmlElem.FirstChild.Attributes[2].Value = txtDBName.Text.Trim();
+                                        xmlElem.FirstChild.Attributes[3].Value = txtUsername.Text.Trim();
+                                        xmlElem.FirstChild.Attributes[4].Value = txtPassword.Text.Trim();
                                         // Writing "2" makes the next load close at once when the
                                         // status is "connected".
-                                        soapBody.FirstChild.Attributes[6].Value = "2";
-                                        soapBody.FirstChild.Attributes[7].Value = cboRunStartup.Checked ? "true" : "false";
-                                        soapEnvelopeXml.Save(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+                                        xmlElem.FirstChild.Attributes[6].Value = "2";
+                                        xmlElem.FirstChild.Attributes[7].Value = cboRunStartup.Checked ? "true" : "false";
+                                        xmlDoc.Save(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
                                     }
                                 }
                                 // Set before Close, so the flag is already in place when the form

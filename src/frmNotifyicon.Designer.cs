@@ -874,7 +874,7 @@ namespace NCD_Notify
             this.gbCARB.Size = new System.Drawing.Size(420, 170);
             this.gbCARB.TabIndex = 27;
             this.gbCARB.Text = "คาร์โบไฮเดรต";
-            this.gbCARB.Paint += new System.Windows.Forms.PaintEventHandler(this.groupBox5_Paint);
+            this.gbCARB.Paint += new System.Windows.Forms.PaintEventHandler(this.gbCARB_Paint);
             // 
             // pictureBox5
             // 
@@ -990,7 +990,7 @@ namespace NCD_Notify
             this.gbEye.Size = new System.Drawing.Size(420, 110);
             this.gbEye.TabIndex = 24;
             this.gbEye.Text = "ตรวจตา";
-            this.gbEye.Paint += new System.Windows.Forms.PaintEventHandler(this.groupBox1_Paint);
+            this.gbEye.Paint += new System.Windows.Forms.PaintEventHandler(this.gbEye_Paint);
             // 
             // pictureBox3
             // 
@@ -1070,7 +1070,7 @@ namespace NCD_Notify
             this.gbFoot.Size = new System.Drawing.Size(420, 110);
             this.gbFoot.TabIndex = 25;
             this.gbFoot.Text = "ตรวจเท้า";
-            this.gbFoot.Paint += new System.Windows.Forms.PaintEventHandler(this.groupBox4_Paint);
+            this.gbFoot.Paint += new System.Windows.Forms.PaintEventHandler(this.gbFoot_Paint);
             // 
             // pictureBox4
             // 

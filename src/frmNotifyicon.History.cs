@@ -473,16 +473,16 @@ namespace NCD_Notify
 
                     // The text is captured before parsing. A parse failure replaces it with
                     // "Null", so a blank or unparseable creatinine leads to the "?" branch.
-                    string ss = dtScreen.Rows[i]["lab_order_result"].ToString();
+                    string strCr = dtScreen.Rows[i]["lab_order_result"].ToString();
                     try
                     {
                         // When parsing fails, reCr keeps the previous row's value, but that value
                         // is not used because the branch at 419 skips the calculation.
                         reCr = Convert.ToDouble(dtScreen.Rows[i]["lab_order_result"].ToString());
                     }
-                    catch (Exception) { ss = "Null"; }
+                    catch (Exception) { strCr = "Null"; }
 
-                    if (ss == "Null" || ss == " " || ss == "")
+                    if (strCr == "Null" || strCr == " " || strCr == "")
                     {
                         row["Creatinine"] = "?";
                         row["eGFR (mg/dL)"] = "?";

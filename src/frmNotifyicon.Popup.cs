@@ -25,9 +25,9 @@ namespace NCD_Notify
                 sb.Append(" SELECT max(clinicmember_cormobidity_screen_id) from clinicmember_cormobidity_screen  ");
                 sb.Append(" WHERE hn=" + strHn);
                 sb.Append(" AND do_eye_screen='Y' ");
-                string qccidcs = db_conn.GetData_1th(sb.ToString(), "tbccesid");
+                string screenId = db_conn.GetData_1th(sb.ToString(), "tbccesid");
 
-                if (qccidcs == "") { return; }
+                if (screenId == "") { return; }
 
                 sb.Remove(0, sb.Length);
                 sb.Append(" SELECT cces.clinicmember_cormobidity_screen_id ");
@@ -52,7 +52,7 @@ namespace NCD_Notify
                 sb.Append("LEFT OUTER JOIN dmht_eye_screen_laser desl ON cces.dmht_eye_screen_laser_id=desl.dmht_eye_screen_laser_id ");
                 sb.Append("LEFT OUTER JOIN dmht_eye_screen_blindness desb ON cces.dmht_eye_screen_blindness_id=desb.dmht_eye_screen_blindness_id ");
                 sb.Append("LEFT OUTER JOIN dmht_eye_screen_cataract dmesc ON cces.dmht_eye_screen_cataract_id=dmesc.dmht_eye_screen_cataract_id ");
-                sb.Append("where cces.clinicmember_cormobidity_screen_id =" + qccidcs);
+                sb.Append("where cces.clinicmember_cormobidity_screen_id =" + screenId);
 
                 DataTable dtHnEyeScreen = db_conn.GetData(sb.ToString(), "dtHnEyeScreen");
                 if (dtHnEyeScreen.Rows.Count > 0)
@@ -484,9 +484,9 @@ namespace NCD_Notify
                 sb.Append(" SELECT max(clinicmember_cormobidity_screen_id) from clinicmember_cormobidity_screen  ");
                 sb.Append(" WHERE hn=" + strHn);
                 sb.Append(" AND do_eye_screen='Y' ");
-                string qccidcs = db_conn.GetData_1th(sb.ToString(), "tbccesid");
+                string screenId = db_conn.GetData_1th(sb.ToString(), "tbccesid");
 
-                if(qccidcs == "") { gbEye.Visible  = false; }
+                if(screenId == "") { gbEye.Visible  = false; }
                 else
                 {
                     sb.Remove(0, sb.Length);
@@ -497,7 +497,7 @@ namespace NCD_Notify
                     sb.Append(" LEFT OUTER JOIN clinicmember_cormobidity_eye_screen cces ON ccs.clinicmember_cormobidity_screen_id=cces.clinicmember_cormobidity_screen_id ");
                     sb.Append(" LEFT OUTER JOIN dmht_eye_screen_result desrll ON cces.dmht_eye_screen_result_left_id=desrll.dmht_eye_screen_result_id  ");
                     sb.Append(" LEFT OUTER JOIN dmht_eye_screen_result desrlr ON cces.dmht_eye_screen_result_right_id=desrlr.dmht_eye_screen_result_id   ");
-                    sb.Append(" WHERE  ccs.clinicmember_cormobidity_screen_id=" + qccidcs);
+                    sb.Append(" WHERE  ccs.clinicmember_cormobidity_screen_id=" + screenId);
 
                     DataTable dtHnEyeScreen = db_conn.GetData(sb.ToString(), "dtHnEyeScreen");
                     if (dtHnEyeScreen.Rows.Count > 0)
@@ -528,9 +528,9 @@ namespace NCD_Notify
                 sb.Remove(0, sb.Length);
                 sb.Append(" SELECT max(clinicmember_cormobidity_screen_id) from clinicmember_cormobidity_screen  ");
                 sb.Append(" WHERE hn="+strHn+"  AND do_foot_screen='Y' ");
-                string qccsid = db_conn.GetData_1th(sb.ToString(), "tbCssid");
+                string screenId = db_conn.GetData_1th(sb.ToString(), "tbCssid");
 
-                if( qccsid == "" ) { gbFoot.Visible = false; }
+                if( screenId == "" ) { gbFoot.Visible = false; }
                 else
                 {
                     sb.Remove(0, sb.Length);
@@ -541,7 +541,7 @@ namespace NCD_Notify
                     sb.Append(" LEFT OUTER JOIN clinicmember_cormobidity_foot_screen ccfs on ccs.clinicmember_cormobidity_screen_id=ccfs.clinicmember_cormobidity_screen_id ");
                     sb.Append(" LEFT OUTER JOIN dmht_foot_screen_result dfsrl ON ccfs.dmht_foot_screen_result_left_id=dfsrl.dmht_foot_screen_result_id ");
                     sb.Append(" LEFT OUTER JOIN dmht_foot_screen_result dfsrr ON ccfs.dmht_foot_screen_result_right_id=dfsrr.dmht_foot_screen_result_id ");
-                    sb.Append(" WHERE ccs.clinicmember_cormobidity_screen_id =" + qccsid);
+                    sb.Append(" WHERE ccs.clinicmember_cormobidity_screen_id =" + screenId);
 
                     DataTable dtfootscreen = db_conn.GetData(sb.ToString(), "dtfootscreen");
                     if (dtfootscreen.Rows.Count > 0)

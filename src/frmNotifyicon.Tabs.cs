@@ -366,13 +366,13 @@ namespace NCD_Notify
 
             // Every grid row is read, so the graph reflects whatever the grid currently holds,
             // which is limited or full depending on Program.limit_record.
-            int iP = dtgPerson.Rows.Count;
-            int[] value = new int[iP];
-            string[] date = new string[iP];
-            Color[] serColor = new Color[iP];
+            int rowCount = dtgPerson.Rows.Count;
+            int[] value = new int[rowCount];
+            string[] date = new string[rowCount];
+            Color[] serColor = new Color[rowCount];
             int i = 0;
 
-            while (i <= (iP - 1))
+            while (i <= (rowCount - 1))
             {
                 int incolor = 0;
                 // Cells[15] and Cells[12] must not be null. Value.ToString() throws on a null
@@ -433,15 +433,15 @@ namespace NCD_Notify
 
             // Points are added in reverse grid order. For 3 rows, x=0 takes row 2, x=1 row 1 and
             // x=2 row 0, so the first grid row ends up rightmost.
-            int OttVal = iP;
+            int reverseIndex = rowCount;
             int j = 0;
-            while (j <= (iP - 1))
+            while (j <= (rowCount - 1))
             {
-                OttVal = OttVal - 1;
-                chartCVD_risk.Series["CVD-Risk"].Points.AddXY(j, value[OttVal]);
-                chartCVD_risk.Series["CVD-Risk"].Points[j].AxisLabel = date[OttVal];
-                chartCVD_risk.Series["CVD-Color"].Points.AddXY(j, value[OttVal]);
-                chartCVD_risk.Series["CVD-Color"].Points[j].Color = serColor[OttVal];
+                reverseIndex = reverseIndex - 1;
+                chartCVD_risk.Series["CVD-Risk"].Points.AddXY(j, value[reverseIndex]);
+                chartCVD_risk.Series["CVD-Risk"].Points[j].AxisLabel = date[reverseIndex];
+                chartCVD_risk.Series["CVD-Color"].Points.AddXY(j, value[reverseIndex]);
+                chartCVD_risk.Series["CVD-Color"].Points[j].Color = serColor[reverseIndex];
                 j = j + 1;
 
             }
@@ -464,13 +464,13 @@ namespace NCD_Notify
 
             #region "Transform data from Background Worker to inOrder"
 
-            int iP = dtgGFR.Rows.Count;
-            double[] value = new double[iP];
-            string[] date = new string[iP];
-            Color[] serColor = new Color[iP];
+            int rowCount = dtgGFR.Rows.Count;
+            double[] value = new double[rowCount];
+            string[] date = new string[rowCount];
+            Color[] serColor = new Color[rowCount];
             int i = 0;
 
-            while (i <= (iP - 1))
+            while (i <= (rowCount - 1))
             {
                 int incolor = 0;
                 if (dtgGFR.Rows[i].Cells[11].Value.ToString() == "g")
@@ -536,15 +536,15 @@ namespace NCD_Notify
             chartGFR.Series["GFR_State"].Points.Clear();
             chartGFR.Series["GFR-Color"].Points.Clear();
 
-            int OttVal = iP;
+            int reverseIndex = rowCount;
             int j = 0;
-            while (j <= (iP - 1))
+            while (j <= (rowCount - 1))
             {
-                OttVal = OttVal - 1;
-                chartGFR.Series["GFR_State"].Points.AddXY(j, value[OttVal]);
-                chartGFR.Series["GFR_State"].Points[j].AxisLabel = date[OttVal];
-                chartGFR.Series["GFR-Color"].Points.AddXY(j, value[OttVal]);
-                chartGFR.Series["GFR-Color"].Points[j].Color = serColor[OttVal];
+                reverseIndex = reverseIndex - 1;
+                chartGFR.Series["GFR_State"].Points.AddXY(j, value[reverseIndex]);
+                chartGFR.Series["GFR_State"].Points[j].AxisLabel = date[reverseIndex];
+                chartGFR.Series["GFR-Color"].Points.AddXY(j, value[reverseIndex]);
+                chartGFR.Series["GFR-Color"].Points[j].Color = serColor[reverseIndex];
                 j = j + 1;
             }
 
@@ -619,60 +619,60 @@ namespace NCD_Notify
         /// </summary>
         private string CalCARB(string sex,string height,string bw,string bmi)
         {
-            double TiSW = 0;
-            double TiTemH = 0;
-            double TiH = 0;
-            double TXFP = 0;
-            double TFs = 0;
+            double tenPercent = 0;
+            double idealWeight = 0;
+            double baseWeight = 0;
+            double kcalPerKg = 0;
+            double carbKcal = 0;
 
-            double TmyBMI = Math.Round(Convert.ToDouble(bmi),2);
-            double TmyHei = Math.Round(Convert.ToDouble(height),2);
+            double myBMI = Math.Round(Convert.ToDouble(bmi),2);
+            double myHeight = Math.Round(Convert.ToDouble(height),2);
 
             // Example, sex "1", height 170, BMI 22: 70 × 40 × 0.55 = 1540, then /4/18 = 21.39,
             // returned as "21.4".
             if( sex == "1" )
             {
                 // Heights under 100 give a negative base, and so a negative result.
-                TiH = TmyHei - 100;
-		        TiTemH = TiH;
-		        if( TmyBMI >= 25 )
+                baseWeight = myHeight - 100;
+		        idealWeight = baseWeight;
+		        if( myBMI >= 25 )
                 {
-                    TXFP = 25;
+                    kcalPerKg = 25;
                 }
                 else
                 {
-                    if( TmyBMI < 25 )
+                    if( myBMI < 25 )
                     {
-                        TXFP = 40;
+                        kcalPerKg = 40;
                     }
                 }
             }
             else
             {
                 // Example, sex "2", height 160, BMI 27: 60 - 6 = 54, 54 × 25 × 0.55 = 742.5, then
-                // /4/18 = 10.31, returned as "10.3". Any other sex code leaves TiTemH at 0 and
+                // /4/18 = 10.31, returned as "10.3". Any other sex code leaves idealWeight at 0 and
                 // returns "0.0".
                 if(sex=="2")
                 {
-                    TiH = TmyHei - 100;
-                    TiSW = TiH*10/100;
-                    TiTemH = TiH-TiSW;
-                    if( TmyBMI >= 25 )
+                    baseWeight = myHeight - 100;
+                    tenPercent = baseWeight*10/100;
+                    idealWeight = baseWeight-tenPercent;
+                    if( myBMI >= 25 )
                     {
-                        TXFP = 25;
+                        kcalPerKg = 25;
                     }
                     else
                     {
-                        if( TmyBMI < 25 )
+                        if( myBMI < 25 )
                         {
-                            TXFP = 30;
+                            kcalPerKg = 30;
                         }
                     }
                 }
             }
-            TFs = TiTemH*TXFP*55/100;
+            carbKcal = idealWeight*kcalPerKg*55/100;
 
-            return ((TFs/4)/18).ToString("#,##0.0");
+            return ((carbKcal/4)/18).ToString("#,##0.0");
 
         }
         #endregion
@@ -798,21 +798,21 @@ namespace NCD_Notify
             ControlPaint.DrawBorder(e.Graphics, borderRectangle, Color.DarkGray, ButtonBorderStyle.Solid);
         }
 
-        private void groupBox1_Paint(object sender, PaintEventArgs e)
+        private void gbEye_Paint(object sender, PaintEventArgs e)
         {
             Rectangle borderRectangle = e.ClipRectangle;
             //Code to Paint the Border
             ControlPaint.DrawBorder(e.Graphics, borderRectangle, Color.DarkGray, ButtonBorderStyle.Solid);
         }
 
-        private void groupBox4_Paint(object sender, PaintEventArgs e)
+        private void gbFoot_Paint(object sender, PaintEventArgs e)
         {
             Rectangle borderRectangle = e.ClipRectangle;
             //Code to Paint the Border
             ControlPaint.DrawBorder(e.Graphics, borderRectangle, Color.DarkGray, ButtonBorderStyle.Solid);
         }
 
-        private void groupBox5_Paint(object sender, PaintEventArgs e)
+        private void gbCARB_Paint(object sender, PaintEventArgs e)
         {
             Rectangle borderRectangle = e.ClipRectangle;
             //Code to Paint the Border

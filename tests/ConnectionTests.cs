@@ -94,7 +94,7 @@ namespace NCD_Notify.Tests
             {
                 var form = new frmConnection();
                 form.Show();
-                Get<Button>(form, "btnSave").PerformClick();
+                Get<Button>(form, "btnExit").PerformClick();
                 return form;
             }), Is.True);
             Assert.That(Program.OpenDetailFormOnClose, Is.False);
