@@ -146,7 +146,7 @@ namespace NCD_Notify
                         dtSmoke = db_conn.GetData(sqlSmoke, "tbSmoke");
 
                         // Missing or blank smoking data is stored as "?". This both blocks the
-                        // risk calculation at 163 and selects the help icon in setImage2Column.
+                        // risk calculation below and selects the help icon in setImage2Column.
                         if (dtSmoke.Rows.Count <= 0 || dtSmoke.Rows[0]["smoking"].ToString() == "")
                         {
                             reSmoke = "?";
@@ -210,8 +210,8 @@ namespace NCD_Notify
                         {
                             reCVD_Risk = "";
                             // reClinic selects the DM or HT risk table. Any other value leaves
-                            // reCVD_Risk empty, and the row falls through to the "?" branch at
-                            // 234.
+                            // reCVD_Risk empty, and the row falls through to the "?" branch
+                            // below.
                             if (reClinic == "001")
                             {
                                 reCVD_Risk = dbCVDRisk.DM(reSex, reSmoke, reCho, reAge, reBPS);
@@ -477,7 +477,7 @@ namespace NCD_Notify
                     try
                     {
                         // When parsing fails, reCr keeps the previous row's value, but that value
-                        // is not used because the branch at 419 skips the calculation.
+                        // is not used because the branch below skips the calculation.
                         reCr = Convert.ToDouble(dtScreen.Rows[i]["lab_order_result"].ToString());
                     }
                     catch (Exception) { strCr = "Null"; }

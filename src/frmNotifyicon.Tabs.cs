@@ -361,7 +361,7 @@ namespace NCD_Notify
 
             Color TSerColor = new Color();
 
-            #region "Transform data from Background Worker to inOrder"
+            #region "Read the grid rows into arrays"
 
 
             // Every grid row is read, so the graph reflects whatever the grid currently holds,
@@ -462,7 +462,7 @@ namespace NCD_Notify
 
             Color TSerColor = new Color();
 
-            #region "Transform data from Background Worker to inOrder"
+            #region "Read the grid rows into arrays"
 
             int rowCount = dtgGFR.Rows.Count;
             double[] value = new double[rowCount];
