@@ -5,6 +5,15 @@ namespace NCD_Notify
 {
     partial class frmNotifyicon
     {
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         #region Windows Form Designer generated code
 
         private void InitializeComponent()
